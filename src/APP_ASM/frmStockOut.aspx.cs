@@ -1,0 +1,16 @@
+namespace BelsaTra.APP_ASM
+{
+    using System;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+
+    public partial class frmStockOut : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+
+        }
+
+    }
+}

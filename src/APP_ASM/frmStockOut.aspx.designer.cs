@@ -1,0 +1,15 @@
+namespace BelsaTra.APP_ASM {
+    
+    
+    public partial class frmStockOut {
+        
+        /// <summary>
+        /// frmEntStockOut control.
+        /// </summary>
+        /// <remarks>
+        /// Auto-generated field.
+        /// To modify move field declaration from designer file to code-behind file.
+        /// </remarks>
+        protected global::System.Web.UI.HtmlControls.HtmlForm frmEntStockOut;
+    }
+}

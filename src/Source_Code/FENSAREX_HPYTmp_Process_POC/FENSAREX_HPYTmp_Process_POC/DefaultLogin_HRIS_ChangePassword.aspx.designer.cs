@@ -1,0 +1,7 @@
+namespace BelsaTra
+{
+	 public partial class DefaultLoginHRISChangePassword
+	 {
+		 protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+	 }
+}
