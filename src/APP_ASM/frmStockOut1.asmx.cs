@@ -10,8 +10,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using BelsaTra.Helper;
 using BelsaTra.Model;
-using BelsaTra.Model.modASMStockOut;
-using BelsaTra.Model.modASMStockOut02;
+using static BelsaTra.Model.modASMStockOut;
+using static BelsaTra.Model.modASMStockOut02;
 
 
 namespace BelsaTra.APP_ASM

@@ -1,7 +1,7 @@
 namespace BelsaTra.Model
 {
     using BelsaTra.Helper;
-    using BelsaTra.Helper.clsXML;
+    using static BelsaTra.Helper.clsXML;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -1,7 +1,7 @@
 namespace BelsaTra.WebServices
 {
     using BelsaTra.Helper;
-    using BelsaTra.Helper.clsXML;
+    using static BelsaTra.Helper.clsXML;
     using BelsaTra.Model;
     using System;
     using System.Collections.Generic;

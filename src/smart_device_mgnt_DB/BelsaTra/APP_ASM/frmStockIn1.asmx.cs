@@ -3,10 +3,10 @@ using System.Web;
 using System.Web.Services;
 using BelsaTra.Helper;
 using BelsaTra.Model;
-using BelsaTra.Model.modASMStockIn;
-using BelsaTra.Model.modASMStockInCPU;
-using BelsaTra.Model.modASMStockInNB;
-using BelsaTra.Model.modASMStockInSW;
+using static BelsaTra.Model.modASMStockIn;
+using static BelsaTra.Model.modASMStockInCPU;
+using static BelsaTra.Model.modASMStockInNB;
+using static BelsaTra.Model.modASMStockInSW;
 
 namespace BelsaTra.APP_ASM
 {

@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="BelsaTra.Global" CodeBehind="Global.asax.cs" %>

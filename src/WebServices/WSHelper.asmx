@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="../JALRINIX/WebServices/WSHelper.asmx.cs" Class="BelsaTra.WebServices.WSHelper" %>

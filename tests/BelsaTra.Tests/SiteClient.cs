@@ -1,0 +1,36 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Text.Json;
+
+namespace BelsaTra.Tests
+{
+    // One browser session on the running site (BELSATRA_URL): posts JSON to the web methods as the pages do.
+    public class SiteClient
+    {
+        public static readonly string BaseUrl = Environment.GetEnvironmentVariable("BELSATRA_URL") ?? "http://127.0.0.1:8080";
+
+        private readonly HttpClient moHttp = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() })
+        {
+            BaseAddress = new Uri(BaseUrl + "/")
+        };
+
+        public JsonElement Post(string psMethodPath, object poArgs)
+        {
+            var loContent = new StringContent(JsonSerializer.Serialize(poArgs), Encoding.UTF8, "application/json");
+            HttpResponseMessage loResponse = moHttp.PostAsync(psMethodPath, loContent).Result;
+            string lsBody = loResponse.Content.ReadAsStringAsync().Result;
+            Assert.True(loResponse.IsSuccessStatusCode, psMethodPath + " answered " + (int)loResponse.StatusCode + ": " + lsBody);
+            return JsonDocument.Parse(lsBody).RootElement.GetProperty("d");
+        }
+
+        public string Get(string psPath)
+        {
+            HttpResponseMessage loResponse = moHttp.GetAsync(psPath).Result;
+            string lsBody = loResponse.Content.ReadAsStringAsync().Result;
+            Assert.True(loResponse.IsSuccessStatusCode, psPath + " answered " + (int)loResponse.StatusCode + ": " + lsBody);
+            return lsBody;
+        }
+    }
+}
