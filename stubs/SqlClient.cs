@@ -14,8 +14,10 @@ namespace System.Data.SqlClient
 
         public SqlConnection(string psConnectionString)
         {
+            // the models open a connection for every object and never close it: no pool to run dry,
+            // the server's connection limit is raised instead (scripts/site.sh)
             MySqlConnectionStringBuilder loBuilder = new MySqlConnectionStringBuilder(psConnectionString);
-            loBuilder.MaximumPoolSize = 1000;
+            loBuilder.Pooling = false;
             Inner = new MySqlConnection(loBuilder.ConnectionString);
         }
 

@@ -164,7 +164,7 @@ namespace BelsaTra.APP_ASM
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
-            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
+            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_UPD();
 
             lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
             lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
@@ -204,14 +204,22 @@ namespace BelsaTra.APP_ASM
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
-            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
+            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_DEL();
 
             lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
             lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
-            loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Upd_Success();
+            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();
+            loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Del_Success();
+            // -----------------------------------------------------------------------------------
+
+            // Link to CRUD
+            // -----------------------------------------------------------------------------------
+            ASMStockOutCRUD loCRUD01 = new ASMStockOutCRUD();
+
+            doFillDataASMStockOut01(lsCRUDMode, loCRUD01, voFormData);
+            loCRUD01.doCRUDDel();
             // -----------------------------------------------------------------------------------
 
             // Return to Aurora
@@ -371,7 +379,7 @@ namespace BelsaTra.APP_ASM
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
-            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
+            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_UPD();
 
             lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
             lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
@@ -408,14 +416,22 @@ namespace BelsaTra.APP_ASM
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
-            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
+            lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_DEL();
 
             lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
             lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
-            loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Upd_Success();
+            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();
+            loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Del_Success();
+            // -----------------------------------------------------------------------------------
+
+            // Link to CRUD
+            // -----------------------------------------------------------------------------------
+            ASMStockOutCRUD loCRUD01 = new ASMStockOutCRUD();
+
+            doFillDataASMStockOut01(lsCRUDMode, loCRUD01, voFormData);
+            loCRUD01.doCRUDDel();
             // -----------------------------------------------------------------------------------
 
             // Return to Aurora

@@ -25,6 +25,17 @@ namespace BelsaTra.Tests
             return JsonDocument.Parse(lsBody).RootElement.GetProperty("d");
         }
 
+        // the rows a lookup of XML_LKP_CONF.xml finds for one search value (null when none)
+        public JsonElement Lookup(string psLkpID, string psSearchValue)
+        {
+            return Post("WebServices/WSHelper.asmx/showLookUp", new { psLkpID, psSearchValue = new[] { psSearchValue } }).GetProperty("aaData");
+        }
+
+        public static string NewKey(string psPrefix)
+        {
+            return psPrefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+        }
+
         public string Get(string psPath)
         {
             HttpResponseMessage loResponse = moHttp.GetAsync(psPath).Result;

@@ -162,7 +162,7 @@ namespace BelsaTra.Model
                                         if (poaoColumns[c].CONFIG_AS_DATATYPE == "DECIMAL")
                                         {
                                             decimal? dmRW = null;
-                                            dmRW = (decimal?)oQRY.Rows[r][c];
+                                            if (oQRY.Rows[r][c] != DBNull.Value) dmRW = (decimal?)oQRY.Rows[r][c];
                                             TBLData[r][c] = clsConvertionAndFormating.ConvertDecimalToStringFmt(dmRW);
                                         }
                                     }
