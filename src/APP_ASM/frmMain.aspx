@@ -1,0 +1,26 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../02._Comprehensive_Code_Output/01._Web_Forms_Website/APP_ASM/frmMain.aspx.cs" Inherits="BelsaTra.APP_ASM.frmMain" %>
+<!DOCTYPE html>
+<html>
+<head>
+    <title>BelsaTra ASMIT - Menu ASMIT</title>
+    <style>
+        label { display: inline-block; width: 26em; margin: 2px 0; }
+        label input { float: right; width: 11em; }
+        #RSLT_MSG { white-space: pre-line; color: #a00; }
+        #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
+    </style>
+</head>
+<body  data-root="../">
+    <h1>Menu ASMIT</h1>
+    <ul>
+        <li><a href="frmStockInCPU.aspx">Barang masuk: CPU</a></li>
+        <li><a href="frmStockInSW1.aspx">Barang masuk: software</a></li>
+        <li><a href="frmStockOut.aspx">Barang keluar</a></li>
+        <li><a href="frmStockInMON.aspx">Monitoring barang masuk</a></li>
+        <li><a href="rptAssetReport.aspx">Laporan aset</a></li>
+    </ul>
+    <p id="RSLT_MSG"></p>
+    <table id="LOOKUP"></table>
+    <script src="../Js/frmCommon.js"></script>
+</body>
+</html>

@@ -1,0 +1,27 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Source_Code/FENSAREX_HPYTmp_Process_POC/FENSAREX_HPYTmp_Process_POC/DefaultLogin_HRIS_ChangePassword.aspx.cs" Inherits="BelsaTra.DefaultLoginHRISChangePassword" %>
+<!DOCTYPE html>
+<html>
+<head>
+    <title>BelsaTra ASMIT - Ganti Password</title>
+    <style>
+        label { display: inline-block; width: 26em; margin: 2px 0; }
+        label input { float: right; width: 11em; }
+        #RSLT_MSG { white-space: pre-line; color: #a00; }
+        #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
+    </style>
+</head>
+<body data-service="Default.asmx" data-arg="voFormData" data-suffix="" data-root="">
+    <h1>Ganti Password</h1>
+    <form id="form1" runat="server">
+        <label>User ID <input type="text" id="USR_ID" /></label><br />
+        <label>Password lama <input type="password" id="USR_PSWD_OLD" /></label><br />
+        <label>Password baru <input type="password" id="USR_PSWD_NEW1" /></label><br />
+        <label>Ulangi password baru <input type="password" id="USR_PSWD_NEW2" /></label><br />
+        <input type="button" id="cmdChange" value="Ganti" onclick="frm.send('ChangePasswordHRIS', false)" />
+        <a href="Default.aspx">Login</a>
+    </form>
+    <p id="RSLT_MSG"></p>
+    <table id="LOOKUP"></table>
+    <script src="Js/frmCommon.js"></script>
+</body>
+</html>
