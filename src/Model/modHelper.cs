@@ -7,7 +7,7 @@ namespace BelsaTra.Model
 {
     public class modHelper
     {
-        private static clsDBMSSQL getOpenConnection()
+        internal static clsDBMSSQL getOpenConnection()
         {
             modDBUSE loMyDBUse = new modDBUSE(1);
             clsDBMSSQL loMyConnection = new clsDBMSSQL();

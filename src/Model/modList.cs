@@ -10,7 +10,6 @@ namespace BelsaTra.Model
     {
         public class ListDS
         {
-            private modDBUSE MyDBUse;
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
@@ -21,15 +20,8 @@ namespace BelsaTra.Model
 
             public ListDS(clsXML.clsList.CONTAINER_CONFIG poContainerConfig, List<clsXML.clsList.COLUMN_CONFIG> poaoColumns, List<string> psSearchValue)
             {
-                MyDBUse = new modDBUSE(1);
-                MyConnection = new clsDBMSSQL();
+                MyConnection = modHelper.getOpenConnection();
                 MySqlCommand = new SqlCommand();
-                MyConnection.DBServer = MyDBUse.DBServer;
-                MyConnection.DBName = MyDBUse.DBName;
-                MyConnection.DBUser = MyDBUse.DBUser;
-                MyConnection.DBPassword = MyDBUse.DBPassword;
-                MyConnection.initConn();
-                MyConnection.DBConn.Open();
 
                 getDataSet(poContainerConfig, poaoColumns, psSearchValue);
             }
@@ -98,6 +90,7 @@ namespace BelsaTra.Model
                 }
                 finally
                 {
+                    MyConnection.DBConn.Close();
                 }
             }
         }
