@@ -15,7 +15,7 @@
     <form id="form1" runat="server">
         <label>User ID <input type="text" id="USR_ID" /></label><br />
         <label>Password <input type="password" id="USR_PSWD" /></label><br />
-        <input type="button" id="cmdLogin" value="Login" onclick="frm.send('isValidLoginASMIT', true)" />
+        <input type="button" id="cmdLogin" value="Login" onclick="frm.send('isValidLogin', false)" />
         <a href="DefaultLogin_HRIS_ChangePassword.aspx">Ganti password</a>
     </form>
     <p id="RSLT_MSG"></p>

@@ -6,7 +6,7 @@ namespace BelsaTra
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-
+            Helper.clsSecurity.resetSessions();
         }
     }
 }

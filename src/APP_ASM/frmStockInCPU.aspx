@@ -8,7 +8,7 @@
     <title>BelsaTra ASMIT - Barang Masuk: CPU</title>
     <style>
         label { display: inline-block; width: 26em; margin: 2px 0; }
-        label input { float: right; width: 11em; }
+        label input, label select { float: right; width: 11em; }
         #RSLT_MSG { white-space: pre-line; color: #a00; }
         #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
     </style>

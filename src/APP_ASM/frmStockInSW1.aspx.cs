@@ -14,6 +14,7 @@ namespace BelsaTra.APP_ASM
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            clsSecurity.isValidSessionASMIT();
 
         }
     }

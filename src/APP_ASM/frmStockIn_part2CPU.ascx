@@ -33,7 +33,7 @@
     <label>RAM_TYP_NM <input type="text" id="fldRAM_TYP_NM" /></label>
     <label>RAM_MODUL <input type="text" id="fldRAM_MODUL" /></label>
     <label>RAM_INST <input type="text" id="fldRAM_INST" /></label>
-    <label>RAM_INST_UOM <input type="text" id="fldRAM_INST_UOM" /></label>
+    <label>RAM_INST_UOM <%= BelsaTra.Helper.clsHelperASM.LOV.popLovUOM("fldRAM_INST_UOM", "") %></label>
     <label>RAM_INST_UOM_NM <input type="text" id="fldRAM_INST_UOM_NM" /></label>
     <label>RAM_NOTES <input type="text" id="fldRAM_NOTES" /></label>
     <label>VGA_PBLSHR_RUID <input type="text" id="fldVGA_PBLSHR_RUID" /></label>
@@ -42,7 +42,7 @@
     <label>VGA_TYP_NM <input type="text" id="fldVGA_TYP_NM" /></label>
     <label>VGA_CHIP <input type="text" id="fldVGA_CHIP" /></label>
     <label>VGA_MEM <input type="text" id="fldVGA_MEM" /></label>
-    <label>VGA_MEM_UOM <input type="text" id="fldVGA_MEM_UOM" /></label>
+    <label>VGA_MEM_UOM <%= BelsaTra.Helper.clsHelperASM.LOV.popLovUOM("fldVGA_MEM_UOM", "") %></label>
     <label>VGA_MEM_UOM_NM <input type="text" id="fldVGA_MEM_UOM_NM" /></label>
     <label>VGA_NOTES <input type="text" id="fldVGA_NOTES" /></label>
     <label>HDD1_PBLSHR_RUID <input type="text" id="fldHDD1_PBLSHR_RUID" /></label>
@@ -51,7 +51,7 @@
     <label>HDD1_TYP_NM <input type="text" id="fldHDD1_TYP_NM" /></label>
     <label>HDD1_SPEED <input type="text" id="fldHDD1_SPEED" /></label>
     <label>HDD1_SIZE <input type="text" id="fldHDD1_SIZE" /></label>
-    <label>HDD1_SIZE_UOM <input type="text" id="fldHDD1_SIZE_UOM" /></label>
+    <label>HDD1_SIZE_UOM <%= BelsaTra.Helper.clsHelperASM.LOV.popLovUOM("fldHDD1_SIZE_UOM", "") %></label>
     <label>HDD1_SIZE_UOM_NM <input type="text" id="fldHDD1_SIZE_UOM_NM" /></label>
     <label>HDD1_NOTES <input type="text" id="fldHDD1_NOTES" /></label>
     <label>HDD2_PBLSHR_RUID <input type="text" id="fldHDD2_PBLSHR_RUID" /></label>
@@ -60,7 +60,7 @@
     <label>HDD2_TYP_NM <input type="text" id="fldHDD2_TYP_NM" /></label>
     <label>HDD2_SPEED <input type="text" id="fldHDD2_SPEED" /></label>
     <label>HDD2_SIZE <input type="text" id="fldHDD2_SIZE" /></label>
-    <label>HDD2_SIZE_UOM <input type="text" id="fldHDD2_SIZE_UOM" /></label>
+    <label>HDD2_SIZE_UOM <%= BelsaTra.Helper.clsHelperASM.LOV.popLovUOM("fldHDD2_SIZE_UOM", "") %></label>
     <label>HDD2_SIZE_UOM_NM <input type="text" id="fldHDD2_SIZE_UOM_NM" /></label>
     <label>HDD2_NOTES <input type="text" id="fldHDD2_NOTES" /></label>
     <label>ODD1_PBLSHR_RUID <input type="text" id="fldODD1_PBLSHR_RUID" /></label>

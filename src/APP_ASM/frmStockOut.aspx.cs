@@ -1,6 +1,7 @@
 namespace BelsaTra.APP_ASM
 {
     using System;
+    using BelsaTra.Helper;
     using System.Web.UI;
     using System.Web.UI.WebControls;
 
@@ -8,8 +9,7 @@ namespace BelsaTra.APP_ASM
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-
-
+            clsSecurity.isValidSessionASMIT();
         }
 
     }

@@ -20,7 +20,7 @@ var frm = {
 
     getInputs: function () {
         var loRecord = {};
-        var laInputs = document.querySelectorAll("input[type=text], input[type=password]");
+        var laInputs = document.querySelectorAll("input[type=text], input[type=password], select");
         for (var i = 0; i < laInputs.length; i++) loRecord[laInputs[i].id] = laInputs[i].value;
         return loRecord;
     },
@@ -28,7 +28,7 @@ var frm = {
     fillInputs: function (poRecord) {
         for (var lsField in poRecord) {
             var loInput = document.getElementById(lsField);
-            if (loInput && loInput.tagName == "INPUT") loInput.value = poRecord[lsField] == null ? "" : poRecord[lsField];
+            if (loInput && (loInput.tagName == "INPUT" || loInput.tagName == "SELECT")) loInput.value = poRecord[lsField] == null ? "" : poRecord[lsField];
         }
     },
 

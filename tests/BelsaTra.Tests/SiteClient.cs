@@ -31,6 +31,13 @@ namespace BelsaTra.Tests
             return Post("WebServices/WSHelper.asmx/showLookUp", new { psLkpID, psSearchValue = new[] { psSearchValue } }).GetProperty("aaData");
         }
 
+        // logs this session in to ASMIT as the seed user, as DefaultLoginASMIT.aspx does
+        public SiteClient LoginASMIT()
+        {
+            Assert.Equal("Y", Post("Default.asmx/isValidLoginASMIT", new { voFormData = new { USR_ID = "admin", USR_PSWD = "admin123" } }).GetProperty("IS_VALID").GetString());
+            return this;
+        }
+
         public static string NewKey(string psPrefix)
         {
             return psPrefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();

@@ -48,12 +48,14 @@ namespace BelsaTra.Tests
         [Fact]
         public void CpuIsInsertedWithItsMainRecordReadUpdatedAndDeleted()
         {
+            Assert.Contains("<select id=\"fldRAM_INST_UOM\"><option value=\"\"></option><option value=\"GB\">GB</option><option value=\"MB\">MB</option>",
+                moSite.LoginASMIT().Get("APP_ASM/frmStockInCPU.aspx"));
             string lsItemNo = SiteClient.NewKey("CPU");
             var loForm = new Dictionary<string, string> {
                 ["fldMAIN_PROD_TYP"] = "CPU_DESKTOP", ["fldMAIN_PROD_ITMNO"] = lsItemNo, ["fldMAIN_TRN_DT"] = "01/02/2026",
                 ["fldMAIN_TRN_PRICE"] = "5,000,000.00", ["fldMAIN_TRN_QTY"] = "", ["fldWRN_NO"] = "W-1", ["fldWRN_YEARTERM"] = "3",
                 ["fldWRN_PERIOD1"] = "01/02/2026", ["fldWRN_PERIOD2"] = "", ["fldPROC_SPEED"] = "3.40", ["fldPROC_CORE"] = "4",
-                ["fldMB_SN"] = "MB-9", ["fldHDD1_SIZE"] = "1,000.00", ["fldVGA_MEM"] = "" };
+                ["fldMB_SN"] = "MB-9", ["fldHDD1_SIZE"] = "1,000.00", ["fldVGA_MEM"] = "", ["fldRAM_INST_UOM"] = "GB" };
             Assert.Equal("Y", call("doInsertDataCPU", new { voFormDataCPU = loForm }).GetProperty("IS_VALID").GetString());
             Assert.Equal("N", call("doInsertDataCPU", new { voFormDataCPU = loForm }).GetProperty("IS_VALID").GetString());
 

@@ -15,6 +15,7 @@ namespace BelsaTra.APP_ASM
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            clsSecurity.isValidSessionASMIT();
         }
     }
 }

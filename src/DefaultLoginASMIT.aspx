@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DefaultLoginASMIT.aspx.cs" Inherits="BelsaTra.DefaultLoginASMIT" %>
+<!DOCTYPE html>
+<html>
+<head>
+    <title>BelsaTra ASMIT - Login ASMIT</title>
+    <style>
+        label { display: inline-block; width: 26em; margin: 2px 0; }
+        label input { float: right; width: 11em; }
+        #RSLT_MSG { white-space: pre-line; color: #a00; }
+        #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
+    </style>
+</head>
+<body data-service="Default.asmx" data-arg="voFormData" data-suffix="" data-root="">
+    <h1>Login ASMIT</h1>
+    <form id="form1" runat="server">
+        <label>User ID <input type="text" id="USR_ID" /></label><br />
+        <label>Password <input type="password" id="USR_PSWD" /></label><br />
+        <input type="button" id="cmdLogin" value="Login" onclick="frm.send('isValidLoginASMIT', true)" />
+        <a href="DefaultLogin_HRIS_ChangePassword.aspx">Ganti password</a>
+    </form>
+    <p id="RSLT_MSG"></p>
+    <table id="LOOKUP"></table>
+    <script src="Js/frmCommon.js"></script>
+</body>
+</html>
