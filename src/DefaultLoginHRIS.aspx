@@ -3,12 +3,7 @@
 <html>
 <head>
     <title>BelsaTra ASMIT - Login HRIS</title>
-    <style>
-        label { display: inline-block; width: 26em; margin: 2px 0; }
-        label input { float: right; width: 11em; }
-        #RSLT_MSG { white-space: pre-line; color: #a00; }
-        #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
-    </style>
+    <link rel="stylesheet" href="Css/frmCommon.css" />
 </head>
 <body data-service="Default.asmx" data-arg="voFormData" data-suffix="" data-root="">
     <h1>Login HRIS</h1>

@@ -6,12 +6,7 @@
 <html>
 <head>
     <title>BelsaTra ASMIT - Barang Masuk: CPU</title>
-    <style>
-        label { display: inline-block; width: 26em; margin: 2px 0; }
-        label input, label select { float: right; width: 11em; }
-        #RSLT_MSG { white-space: pre-line; color: #a00; }
-        #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
-    </style>
+    <link rel="stylesheet" href="../Css/frmCommon.css" />
 </head>
 <body data-service="frmStockIn1.asmx" data-arg="voFormDataCPU" data-suffix="CPU" data-lookup="LKP_STOCKIN_CPU" data-root="../">
     <h1>Barang Masuk: CPU</h1>

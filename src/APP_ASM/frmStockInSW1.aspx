@@ -6,12 +6,7 @@
 <html>
 <head>
     <title>BelsaTra ASMIT - Barang Masuk: Software</title>
-    <style>
-        label { display: inline-block; width: 26em; margin: 2px 0; }
-        label input { float: right; width: 11em; }
-        #RSLT_MSG { white-space: pre-line; color: #a00; }
-        #LOOKUP td, #LOOKUP th { border: 1px solid #999; padding: 2px 6px; cursor: pointer; }
-    </style>
+    <link rel="stylesheet" href="../Css/frmCommon.css" />
 </head>
 <body data-service="frmStockIn1.asmx" data-arg="voFormDataSW" data-suffix="SW" data-lookup="LKP_STOCKIN_SW" data-root="../">
     <h1>Barang Masuk: Software</h1>
