@@ -38,9 +38,8 @@ start_db() {
     if [ ! -d "$BELSATRA_RUN/mariadb/mysql" ]; then
         mariadb-install-db --datadir="$BELSATRA_RUN/mariadb" --user="$BELSATRA_USER" --skip-test-db >/dev/null
     fi
-    # every model opens connections and never closes them: max-connections is raised
     nohup mariadbd --no-defaults --datadir="$BELSATRA_RUN/mariadb" --socket="$sock" --pid-file="$BELSATRA_RUN/mariadb.pid" \
-        --bind-address=127.0.0.1 --port=3306 --lower-case-table-names=1 --max-connections=10000 \
+        --bind-address=127.0.0.1 --port=3306 --lower-case-table-names=1 \
         --user="$BELSATRA_USER" --log-error="$BELSATRA_RUN/mariadb.log" --expire-logs-days=0 >/dev/null 2>&1 &
     for _ in $(seq 1 60); do mariadb-admin --socket="$sock" ping >/dev/null 2>&1 && break; sleep 1; done
     mariadb --socket="$sock" < "$TOP/db/schema.sql"

@@ -58,6 +58,13 @@ namespace BelsaTra
         {
         }
 
+        protected void Application_EndRequest(object sender, EventArgs e)
+        {
+            // the database connections that the request's models opened
+            foreach (object loItem in Context.Items.Values)
+                if (loItem is System.Data.SqlClient.SqlConnection) ((System.Data.SqlClient.SqlConnection)loItem).Close();
+        }
+
         protected void Application_AuthenticateRequest(object sender, EventArgs e)
         {
         }

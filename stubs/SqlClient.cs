@@ -14,8 +14,7 @@ namespace System.Data.SqlClient
 
         public SqlConnection(string psConnectionString)
         {
-            // the models open a connection for every object and never close it: no pool to run dry,
-            // the server's connection limit is raised instead (scripts/site.sh)
+            // the models open a connection for every object; each is closed when its request ends
             MySqlConnectionStringBuilder loBuilder = new MySqlConnectionStringBuilder(psConnectionString);
             loBuilder.Pooling = false;
             Inner = new MySqlConnection(loBuilder.ConnectionString);

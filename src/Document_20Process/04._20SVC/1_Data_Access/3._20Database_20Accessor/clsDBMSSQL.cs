@@ -92,6 +92,8 @@ using System;
 			 private void setStrToConn()
 			 {
 				 this.DBConn = new SqlConnection(DBStrConn);
+				 // closed when the request ends (Global.Application_EndRequest)
+				 HttpContext.Current.Items[this.DBConn] = this.DBConn;
 			 }
 		 }
 	}
