@@ -1,8 +1,11 @@
--- Seed data: the user "admin", password "admin123" (stored as clsObf.randomEncrypt makes it), granted HRIS and ASMIT.
--- Loaded on every start: it puts the seed user back as it was.
+-- Seed data: the user "admin", password "admin123" (stored as clsObf.randomEncrypt makes it), granted HRIS and ASMIT,
+-- and the user "asmit", same password, granted ASMIT alone.
+-- Loaded on every start: it puts the seed users back as they were.
 REPLACE INTO AC01USR (ADTRL_USR, ADTRL_DT, RSEQNO, RUID, DTA_STS, USR_PSWD, USR_ID, USR_NM1, RES_RUID)
-VALUES ('SEED', NOW(), 1, 'USR0000000000000000000000000001', 'NEW', '1TGZDbnY+RkFr98Pj0HKIg==', 'admin', 'Administrator', 'RES0000000000000000000000000001');
+VALUES ('SEED', NOW(), 1, 'USR0000000000000000000000000001', 'NEW', '1TGZDbnY+RkFr98Pj0HKIg==', 'admin', 'Administrator', 'RES0000000000000000000000000001'),
+       ('SEED', NOW(), 2, 'USR0000000000000000000000000002', 'NEW', '1TGZDbnY+RkFr98Pj0HKIg==', 'asmit', 'Asset IT', 'RES0000000000000000000000000002');
 REPLACE INTO AC01USR_MDLE (ADTRL_USR, ADTRL_DT, RSEQNO, RUID, DTA_STS, USR_RUID, MDLE_RUID)
 VALUES ('SEED', NOW(), 1, 'MDL0000000000000000000000000001', 'NEW', 'USR0000000000000000000000000001', 'HRIS'),
-       ('SEED', NOW(), 2, 'MDL0000000000000000000000000002', 'NEW', 'USR0000000000000000000000000001', 'ASMIT');
+       ('SEED', NOW(), 2, 'MDL0000000000000000000000000002', 'NEW', 'USR0000000000000000000000000001', 'ASMIT'),
+       ('SEED', NOW(), 3, 'MDL0000000000000000000000000003', 'NEW', 'USR0000000000000000000000000002', 'ASMIT');
 REPLACE INTO ASM01LOV_UOM (RUID, LOV_NM) VALUES ('MB', 'MB'), ('GB', 'GB'), ('TB', 'TB');

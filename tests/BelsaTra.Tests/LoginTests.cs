@@ -41,6 +41,7 @@ namespace BelsaTra.Tests
         [InlineData("isValidLoginASMIT", "", "")]
         [InlineData("isValidLoginHRIS", "admin", "wrong")]
         [InlineData("isValidLoginHRIS", "", "admin123")]
+        [InlineData("isValidLogin", "", "")]
         public void WrongPasswordOrEmptyUserIsRefused(string psMethod, string psUserID, string psPassword)
         {
             var loSite = new SiteClient();
@@ -57,6 +58,23 @@ namespace BelsaTra.Tests
             JsonElement loResult = changePassword(new SiteClient(), "ChangePasswordASMIT", "admin", "wrong", "new1", "new2");
             Assert.Equal("N", loResult.GetProperty("IS_VALID").GetString());
             Assert.Equal("1. Password lama salah...<BR>2. Password baru dan konfirmasinya berbeda...", loResult.GetProperty("RSLT_MSG").GetString());
+        }
+
+        [Fact]
+        public void UserOfAsmitAloneChangesHisPasswordThroughAsmitAndNotThroughHris()
+        {
+            var loSite = new SiteClient();
+            Assert.Equal("N", changePassword(loSite, "ChangePasswordHRIS", "asmit", "admin123", "changed1", "changed1").GetProperty("IS_VALID").GetString());
+            JsonElement loResult = changePassword(loSite, "ChangePasswordASMIT", "asmit", "admin123", "changed1", "changed1");
+            try
+            {
+                Assert.Equal("Y", loResult.GetProperty("IS_VALID").GetString());
+                Assert.Equal("Y", login(loSite, "isValidLoginASMIT", "asmit", "changed1").GetProperty("IS_VALID").GetString());
+            }
+            finally
+            {
+                changePassword(loSite, "ChangePasswordASMIT", "asmit", "changed1", "admin123", "admin123");
+            }
         }
 
         [Fact]

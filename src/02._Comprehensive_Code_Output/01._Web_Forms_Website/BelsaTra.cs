@@ -64,15 +64,18 @@ namespace BelsaTra
             sUserInput = voFormData.USR_ID;
             sUserPswd = voFormData.USR_PSWD;
 
-            string sUserInputDB;
-            string sUserPswdDB;
-            string sUserRuid;
+            string sUserInputDB = "";
+            string sUserPswdDB = "";
+            string sUserRuid = "";
 
-            sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
-            sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
-            sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
+            if (vreLoginInfo.TBLData.Length > 0)
+            {
+                sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
+                sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
+                sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
+            }
 
-            if ((sUserInput == sUserInputDB) && (sUserPswd == sUserPswdDB))
+            if ((vreLoginInfo.TBLData.Length > 0) && (sUserInput == sUserInputDB) && (sUserPswd == sUserPswdDB))
             {
                 vrecUserLogin.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                 clsGeneral.ClientSystemInfo.setLoggedInUserID(sUserInput);
@@ -333,6 +336,8 @@ namespace BelsaTra
 
                     voModelCRUD.TBLData[0].USR_PSWD = clsObf.randomEncrypt(sUserPswdNew1);
                     voModelCRUD.doCRUDUpd();
+                    vrecChangePassword.IS_VALID = voModelCRUD.TBLData[0].IS_VALID;
+                    vrecChangePassword.RSLT_MSG = voModelCRUD.TBLData[0].RSLT_MSG;
 
                     vrecChangePassword.RSLT_URL = clsGeneral.AppModuleInfo.setURLMdleHRIS();
 
@@ -403,7 +408,7 @@ namespace BelsaTra
                 sUserPswdNew1 = voFormData.USR_PSWD_NEW1;
                 sUserPswdNew2 = voFormData.USR_PSWD_NEW2;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.setMdleHRIS());
+                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.setMdleASMIT());
                 if (vreLoginInfo.TBLData.Length > 0)
                 {
                     sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
@@ -431,6 +436,8 @@ namespace BelsaTra
 
                     voModelCRUD.TBLData[0].USR_PSWD = clsObf.randomEncrypt(sUserPswdNew1);
                     voModelCRUD.doCRUDUpd();
+                    vrecChangePassword.IS_VALID = voModelCRUD.TBLData[0].IS_VALID;
+                    vrecChangePassword.RSLT_MSG = voModelCRUD.TBLData[0].RSLT_MSG;
 
                     vrecChangePassword.RSLT_URL = clsGeneral.AppModuleInfo.setURLMdleASMIT();
 

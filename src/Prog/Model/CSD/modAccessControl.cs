@@ -56,6 +56,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsMsg = ex.Message;
+                    throw;
                 }
             }
 
@@ -87,7 +88,7 @@ namespace BelsaTra.Model
 
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
-                int vnCtr;
+                int vnCtr = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
@@ -136,7 +137,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    TBLData[0].RSLT_MSG = ex.Message;
+                    TBLData[vnCtr].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[vnCtr].RSLT_MSG = ex.Message;
                 }
             }
 
@@ -196,7 +198,9 @@ namespace BelsaTra.Model
                     vsSQL = vsSQL + "where ";
                     vsSQL = vsSQL + "USR_ID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
+                    MySqlCommand.CommandType = CommandType.Text;
                     MySqlCommand.CommandText = vsSQL;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psID;
                     MySqlDatareader = MySqlCommand.ExecuteReader();
                     if (MySqlDatareader.Read())
@@ -207,8 +211,9 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsReturn = ex.Message;
+                    throw;
                 }
-                MySqlDatareader.Close();
+                if (MySqlDatareader != null) MySqlDatareader.Close();
                 return vsValid2;
             }
             #endregion

@@ -83,6 +83,7 @@ namespace BelsaTra.Model
                 catch (Exception v_e)
                 {
                     vsErMsg = v_e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -163,6 +164,7 @@ namespace BelsaTra.Model
                 catch (Exception v_e)
                 {
                     vsErMsg = v_e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -214,6 +216,7 @@ namespace BelsaTra.Model
                 catch (Exception v_e)
                 {
                     vsErMsg = v_e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -346,6 +349,7 @@ namespace BelsaTra.Model
                 catch (Exception v_e)
                 {
                     vsErMsg = v_e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -459,6 +463,7 @@ namespace BelsaTra.Model
                 catch (Exception v_e)
                 {
                     vsErMsg = v_e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -511,6 +516,7 @@ namespace BelsaTra.Model
                 catch (Exception v_e)
                 {
                     vsErMsg = v_e.Message;
+                    throw;
                 }
                 finally
                 {
