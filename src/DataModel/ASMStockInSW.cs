@@ -42,6 +42,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsError = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -69,17 +70,18 @@ namespace BelsaTra.Model
             //-------------------------------------------------------------------------------------------------------------
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType) //chk
             {
+                int vnIdx = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (int vnIdx = 0; vnIdx < TBLData.Length; vnIdx++)
+                    for (vnIdx = 0; vnIdx < TBLData.Length; vnIdx++)
                     {
                         //default response
                         TBLData[vnIdx].IS_VALID = Helper.clsGeneral.FlagInfo.getFlagValid();
                         TBLData[vnIdx].RSLT_NO = "";
-                        TBLData[vnIdx].RSLT_MSG = Helper.clsMessages.msgCRUD.msgCRUD_New_Success();
+                        TBLData[vnIdx].RSLT_MSG = psCRUDMsgSuccess;
                         //sql.clear
                         MySqlCommand.Parameters.Clear();
                         Helper.clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_WKS", TBLData[vnIdx].ADTRL_WKS);
@@ -121,7 +123,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    TBLData[0].RSLT_MSG = ex.Message;
+                    TBLData[vnIdx].IS_VALID = Helper.clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[vnIdx].RSLT_MSG = ex.Message;
                 }
                 finally
                 {
@@ -165,7 +168,7 @@ namespace BelsaTra.Model
                 string vbErr = "";
                 try
                 {
-                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_SW_P_DEL", Helper.clsMessages.msgCRUD.numCRUD_Del_Success(), Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
+                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_SW_P_DEL", Helper.clsMessages.msgCRUD.msgCRUD_Del_Success(), Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception ex)
                 {
@@ -184,11 +187,13 @@ namespace BelsaTra.Model
                 try
                 {
                     sb += "select RUID ";
-                    sb += "FROM  ";
+                    sb += "FROM ASM01TRN_STOCKIN_SW ";
                     sb += "where ";
-                    sb += "FIELD_NAME = @Param1";
+                    sb += "RUID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
+                    MySqlCommand.CommandType = CommandType.Text;
                     MySqlCommand.CommandText = sb;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psID;
                     MySqlDatareader = MySqlCommand.ExecuteReader();
                     if (MySqlDatareader.Read()) vsResult = Helper.clsGeneral.FlagInfo.getFlagValid();
@@ -196,6 +201,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vbErr = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -302,6 +308,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsError = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -416,6 +423,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsError = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -434,6 +442,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsError = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -452,6 +461,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsError = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -473,6 +483,7 @@ namespace BelsaTra.Model
                     sb += "RUID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = sb;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
                     if (pnDataModelType == Helper.clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR())
                     {
@@ -490,6 +501,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vbErr = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -513,6 +525,7 @@ namespace BelsaTra.Model
                     sb += "TRIN_RUID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = sb;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
                     if (pnDataModelType == Helper.clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR())
                     {
@@ -530,6 +543,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vbErr = ex.Message;
+                    throw;
                 }
                 finally
                 {

@@ -36,7 +36,7 @@ namespace BelsaTra.Tests
 
             loForm["fldRUID"] = lsRUID;
             loForm["fldPO_NO"] = "PO-2";
-            call("doUpdateData", new { voFormData = loForm });
+            Assert.Equal("Data berhasil diubah", call("doUpdateData", new { voFormData = loForm }).GetProperty("RSLT_MSG").GetString());
             loRecord = call("doPopDataByRUID", new { psRUID = lsRUID });
             assertFields(loForm, loRecord);
             Assert.Equal("UPD", loRecord.GetProperty("fldDTA_STS").GetString());

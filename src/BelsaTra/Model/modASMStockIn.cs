@@ -131,6 +131,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -163,16 +164,17 @@ namespace BelsaTra.Model
 
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
+                int i = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (int i = 0; i < TBLData.Length; i++)
+                    for (i = 0; i < TBLData.Length; i++)
                     {
                         TBLData[i].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                         TBLData[i].RSLT_NO = "";
-                        TBLData[i].RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
+                        TBLData[i].RSLT_MSG = psCRUDMsgSuccess;
 
                         MySqlCommand.Parameters.Clear();
                         clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_WKS", TBLData[i].ADTRL_WKS);
@@ -237,7 +239,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception e)
                 {
-                    TBLData[0].RSLT_MSG = e.Message;
+                    TBLData[i].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[i].RSLT_MSG = e.Message;
                 }
                 finally
                 {
@@ -284,7 +287,7 @@ namespace BelsaTra.Model
                 string vsError = "";
                 try
                 {
-                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_P_DEL", clsMessages.msgCRUD.numCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
+                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_P_DEL", clsMessages.msgCRUD.msgCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception e)
                 {
@@ -311,7 +314,9 @@ namespace BelsaTra.Model
                     vsSQL = vsSQL + "RUID = @Param1 ";
 
                     MySqlCommand.Connection = MyConnection.DBConn;
+                    MySqlCommand.CommandType = CommandType.Text;
                     MySqlCommand.CommandText = vsSQL;
+                    MySqlCommand.Parameters.Clear();
 
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = TBLData[0].RUID;
 
@@ -324,6 +329,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
 
                 MySqlDatareader.Close();
@@ -348,7 +354,9 @@ namespace BelsaTra.Model
                     vsSQL = vsSQL + "AND PROD_TYP = @Param3 ";
 
                     MySqlCommand.Connection = MyConnection.DBConn;
+                    MySqlCommand.CommandType = CommandType.Text;
                     MySqlCommand.CommandText = vsSQL;
+                    MySqlCommand.Parameters.Clear();
 
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = TBLData[0].PROD_ITMNO;
                     MySqlCommand.Parameters.Add("@Param2", System.Data.SqlDbType.VarChar).Value = TBLData[0].PROD_SUBCTGRY;
@@ -363,6 +371,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
 
                 MySqlDatareader.Close();
@@ -385,7 +394,9 @@ namespace BelsaTra.Model
                     vsSQL = vsSQL + "PROD_ITMNO = @Param1 ";
 
                     MySqlCommand.Connection = MyConnection.DBConn;
+                    MySqlCommand.CommandType = CommandType.Text;
                     MySqlCommand.CommandText = vsSQL;
+                    MySqlCommand.Parameters.Clear();
 
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = TBLData[0].PROD_ITMNO;
 
@@ -398,6 +409,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
 
                 MySqlDatareader.Close();
@@ -530,6 +542,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -634,6 +647,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
 
                 MySqlDatareader.Close();
@@ -652,7 +666,7 @@ namespace BelsaTra.Model
                     vsSQL = "";
                     vsSQL = vsSQL + "select ";
                     vsSQL = vsSQL + "ADTRL_WKS, ADTRL_IP, ADTRL_USR, ADTRL_PRG, ADTRL_DT, RSEQNO, RUID, DTA_STS, BP_STS, ";
-                    vsSQL = vsSQL + "PROD_CTGRY, PROD_SUBCTGRY, PROD_TYP,PROD_SUBTYP1, PROD_SUBTYP2, PROD_SUBTYP3, PROD_SUBTYP4, PROD_SUBTYP5, ";
+                    vsSQL = vsSQL + "PROD_CTGRY, PROD_SUBCTGRY, PROD_TYP,PROD_SUBTYP1, PROD_SUBTYP2, PROD_SUBTYP3, PROD_SUBTYP4, PROD_SUBTYP5, PROD_ITMNO, ";
                     vsSQL = vsSQL + "PBLSHR_RUID, BIZ_PNR_RUID, PO_NO, WO_NO, TRN_DT, TRN_NO, TRN_QTY, TRN_PRICE, TRN_AMNT, ";
                     vsSQL = vsSQL + "ADD_NOTE, RMK1, RMK2, RMK3, RMK4, RMK5, ADD_FLD1, ADD_FLD2, ADD_FLD3, ADD_FLD4, ADD_FLD5 ";
                     vsSQL = vsSQL + "FROM ASM01TRN_STOCKIN ";
@@ -687,6 +701,7 @@ namespace BelsaTra.Model
                         if (MySqlDatareader["PROD_SUBTYP3"] != DBNull.Value) TBLData[0].PROD_SUBTYP3 = (string)MySqlDatareader["PROD_SUBTYP3"];
                         if (MySqlDatareader["PROD_SUBTYP4"] != DBNull.Value) TBLData[0].PROD_SUBTYP4 = (string)MySqlDatareader["PROD_SUBTYP4"];
                         if (MySqlDatareader["PROD_SUBTYP5"] != DBNull.Value) TBLData[0].PROD_SUBTYP5 = (string)MySqlDatareader["PROD_SUBTYP5"];
+                        if (MySqlDatareader["PROD_ITMNO"] != DBNull.Value) TBLData[0].PROD_ITMNO = (string)MySqlDatareader["PROD_ITMNO"];
                         if (MySqlDatareader["PBLSHR_RUID"] != DBNull.Value) TBLData[0].PBLSHR_RUID = (string)MySqlDatareader["PBLSHR_RUID"];
                         if (MySqlDatareader["BIZ_PNR_RUID"] != DBNull.Value) TBLData[0].BIZ_PNR_RUID = (string)MySqlDatareader["BIZ_PNR_RUID"];
                         if (MySqlDatareader["PO_NO"] != DBNull.Value) TBLData[0].PO_NO = (string)MySqlDatareader["PO_NO"];
@@ -712,6 +727,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
 
                 MySqlDatareader.Close();
@@ -831,6 +847,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -934,6 +951,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -953,6 +971,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -972,6 +991,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
                 finally
                 {
@@ -1008,6 +1028,7 @@ namespace BelsaTra.Model
                 catch (Exception e)
                 {
                     vsError = e.Message;
+                    throw;
                 }
 
                 MySqlDatareader?.Close();

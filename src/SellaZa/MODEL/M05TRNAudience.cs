@@ -101,7 +101,7 @@ namespace BelsaTra.Model
                     poMyConnection.DBConn.Open();
                 }
                 catch (Exception ex)
-                { lsresult = ex.Message; }
+                { lsresult = ex.Message; throw; }
                 finally
                 { }
             }
@@ -128,17 +128,18 @@ namespace BelsaTra.Model
 
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
+                int i = 0;
                 try
                 {
                     MySqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
                     #region Prepare Stored Procedure Param
-                    for (int i = 0; i < TBLData.Length; i++)
+                    for (i = 0; i < TBLData.Length; i++)
                     {
                         TBLData[i].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                         TBLData[i].RSLT_NO = "";
-                        TBLData[i].RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
+                        TBLData[i].RSLT_MSG = psCRUDMsgSuccess;
 
                         #region Selik
 
@@ -212,7 +213,7 @@ namespace BelsaTra.Model
                         #region Check Return Value
                         if (!(MySqlCommand.Parameters["@psIS_SUCCESS"].Value == DBNull.Value))
                         {
-                            if (MySqlCommand.Parameters["@psIS_SUCCESS"].Value == (object)clsGeneral.FlagInfo.getFlagNotValid())
+                            if (object.Equals(MySqlCommand.Parameters["@psIS_SUCCESS"].Value, clsGeneral.FlagInfo.getFlagNotValid()))
                             {
                                 if (!(MySqlCommand.Parameters["@psIS_SUCCESS"].Value == DBNull.Value)) TBLData[i].IS_VALID = (string)MySqlCommand.Parameters["@psIS_SUCCESS"].Value;
                                 if (!(MySqlCommand.Parameters["@psRESULT_ID"].Value == DBNull.Value)) TBLData[i].RSLT_NO = (string)MySqlCommand.Parameters["@psRESULT_ID"].Value;
@@ -225,7 +226,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    TBLData[0].RSLT_MSG = ex.Message;
+                    TBLData[i].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[i].RSLT_MSG = ex.Message;
                 }
                 finally
                 {
@@ -262,7 +264,7 @@ namespace BelsaTra.Model
                 string lsresult = "";
                 try
                 {
-                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_CPU_P_DEL", clsMessages.msgCRUD.numCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
+                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_CPU_P_DEL", clsMessages.msgCRUD.msgCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception ex)
                 { lsresult = ex.Message; }
@@ -416,7 +418,7 @@ namespace BelsaTra.Model
                     poMyConnection.DBConn.Open();
                 }
                 catch (Exception ex)
-                { lsresult = ex.Message; }
+                { lsresult = ex.Message; throw; }
                 finally
                 { }
             }
@@ -587,6 +589,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     lsResult = ex.Message;
+                    throw;
                 }
                 finally
                 { }
@@ -605,6 +608,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     lsResult = ex.Message;
+                    throw;
                 }
                 finally
                 { }
@@ -623,6 +627,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     lsResult = ex.Message;
+                    throw;
                 }
                 finally
                 { }
@@ -643,16 +648,19 @@ namespace BelsaTra.Model
 
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = lsSQL;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
                     #endregion
 
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR()) { setTBLData(); }
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelTBL()) { setTBLDataTable(); }
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelDTS()) { setTBLDataSet(); }
+                    lsResult = clsGeneral.FlagInfo.getFlagValid();
                 }
                 catch (Exception ex)
                 {
                     lsResult = ex.Message;
+                    throw;
                 }
                 finally
                 { }
@@ -675,16 +683,19 @@ namespace BelsaTra.Model
 
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = lsSQL;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
                     #endregion
 
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR()) { setTBLData(); }
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelTBL()) { setTBLDataTable(); }
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelDTS()) { setTBLDataSet(); }
+                    lsResult = clsGeneral.FlagInfo.getFlagValid();
                 }
                 catch (Exception ex)
                 {
                     lsResult = ex.Message;
+                    throw;
                 }
                 finally
                 { }

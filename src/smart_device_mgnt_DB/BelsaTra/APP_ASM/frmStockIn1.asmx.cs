@@ -358,7 +358,7 @@ namespace BelsaTra.APP_ASM
 			if (loCRUD.IsCRUDExistByItmNo() != clsGeneral.FlagInfo.getFlagValid())
 			{
 				loCRUD.doCRUDNew();
-				loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
+				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
@@ -397,6 +397,7 @@ namespace BelsaTra.APP_ASM
 
 			loCRUD.doCRUDUpd();
 
+			loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 			loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 			return loRst;
 		}
@@ -474,7 +475,7 @@ namespace BelsaTra.APP_ASM
 			{
 				loCRUD.doCRUDNew();
 				loCRUDCPU.doCRUDNew();
-				loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
+				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
@@ -518,6 +519,7 @@ namespace BelsaTra.APP_ASM
 			loCRUD.doCRUDUpd();
 			loCRUDCPU.doCRUDUpd();
 
+			loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 			loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 			return loRst;
 		}
@@ -601,7 +603,7 @@ namespace BelsaTra.APP_ASM
 			{
 				loCRUD.doCRUDNew();
 				loCRUDNB.doCRUDNew();
-				loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
+				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
@@ -645,6 +647,7 @@ namespace BelsaTra.APP_ASM
 			loCRUD.doCRUDUpd();
 			loCRUDNB.doCRUDUpd();
 
+			loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 			loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 			return loRst;
 		}
@@ -727,7 +730,7 @@ namespace BelsaTra.APP_ASM
 			{
 				loCRUD.doCRUDNew();
 				loCRUDSW.doCRUDNew();
-				loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
+				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
@@ -771,6 +774,7 @@ namespace BelsaTra.APP_ASM
 			loCRUD.doCRUDUpd();
 			loCRUDSW.doCRUDUpd();
 
+			loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
 			loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 			return loRst;
 		}

@@ -159,6 +159,7 @@ namespace BelsaTra.Model
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {
@@ -349,6 +350,7 @@ namespace BelsaTra.Model
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {
@@ -368,6 +370,7 @@ namespace BelsaTra.Model
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {
@@ -387,6 +390,7 @@ namespace BelsaTra.Model
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {
@@ -408,6 +412,7 @@ namespace BelsaTra.Model
 
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = sSpName;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
 
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR())
@@ -424,10 +429,12 @@ namespace BelsaTra.Model
                     {
                         setTBLDataSet();
                     }
+                    vsResultFlag = clsGeneral.FlagInfo.getFlagValid();
                 }
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {
@@ -452,6 +459,7 @@ namespace BelsaTra.Model
 
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = sSpName;
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
 
                     if (pnDataModelType == clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR())
@@ -468,10 +476,12 @@ namespace BelsaTra.Model
                     {
                         setTBLDataSet();
                     }
+                    vsResultFlag = clsGeneral.FlagInfo.getFlagValid();
                 }
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {

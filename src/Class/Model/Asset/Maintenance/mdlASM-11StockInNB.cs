@@ -108,6 +108,7 @@ namespace BelsaTra.Model
                 catch (Exception exec_runsql)
                 {
                     sMessageEror = exec_runsql.Message;
+                    throw;
                 }
                 finally
                 {
@@ -145,12 +146,13 @@ namespace BelsaTra.Model
 
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
+                int inum = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (int inum = 0; inum < TBLData.Length; inum++)
+                    for (inum = 0; inum < TBLData.Length; inum++)
                     {
                         //default header status
                         TBLData[inum].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
@@ -229,7 +231,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception exec_runsql)
                 {
-                    TBLData[0].RSLT_MSG = exec_runsql.Message;
+                    TBLData[inum].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[inum].RSLT_MSG = exec_runsql.Message;
                 }
                 finally
                 {
@@ -275,7 +278,7 @@ namespace BelsaTra.Model
                 string sMessageEror = "";
                 try
                 {
-                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_NB_P_DEL", clsMessages.msgCRUD.numCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
+                    doCRUDRun("PKG01_ASM01TRN_STOCKIN_NB_P_DEL", clsMessages.msgCRUD.msgCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception exec_runsql)
                 {
