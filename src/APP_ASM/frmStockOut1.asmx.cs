@@ -92,6 +92,8 @@ namespace BelsaTra.APP_ASM
                 loCRUD02.doCRUDNew();
             }
 
+            loResult.IS_VALID = loCRUD01.TBLData[0].IS_VALID;
+
             loResult.RSLT_MSG = loCRUD01.TBLData[0].RSLT_MSG;
             // -----------------------------------------------------------------------------------
 
@@ -135,6 +137,7 @@ namespace BelsaTra.APP_ASM
             if (loCRUD01.IsCRUDExistByID(voFormData.fldASST_TAG_ID) != clsGeneral.FlagInfo.getFlagValid())
             {
                 loCRUD01.doCRUDNew();
+                loResult.IS_VALID = loCRUD01.TBLData[0].IS_VALID;
                 loResult.RSLT_MSG = loCRUD01.TBLData[0].RSLT_MSG;
             }
             else
@@ -180,6 +183,7 @@ namespace BelsaTra.APP_ASM
 
             doFillDataASMStockOut01(lsCRUDMode, loCRUD01, voFormData);
             loCRUD01.doCRUDUpd();
+            loResult.IS_VALID = loCRUD01.TBLData[0].IS_VALID;
             loResult.RSLT_MSG = loCRUD01.TBLData[0].RSLT_MSG;
             // -----------------------------------------------------------------------------------
 
@@ -313,6 +317,8 @@ namespace BelsaTra.APP_ASM
                 loCRUD02.doCRUDNew();
             }
 
+            loResult.IS_VALID = loCRUD01.TBLData[0].IS_VALID;
+
             loResult.RSLT_MSG = loCRUD01.TBLData[0].RSLT_MSG;
             // -----------------------------------------------------------------------------------
 
@@ -353,6 +359,7 @@ namespace BelsaTra.APP_ASM
             if (loCRUD01.IsCRUDExistByID(voFormData.fldASST_TAG_ID) != clsGeneral.FlagInfo.getFlagValid())
             {
                 loCRUD01.doCRUDNew();
+                loResult.IS_VALID = loCRUD01.TBLData[0].IS_VALID;
                 loResult.RSLT_MSG = loCRUD01.TBLData[0].RSLT_MSG;
             }
             else
@@ -395,6 +402,7 @@ namespace BelsaTra.APP_ASM
 
             doFillDataASMStockOut01(lsCRUDMode, loCRUD01, voFormData);
             loCRUD01.doCRUDUpd();
+            loResult.IS_VALID = loCRUD01.TBLData[0].IS_VALID;
             loResult.RSLT_MSG = loCRUD01.TBLData[0].RSLT_MSG;
             // -----------------------------------------------------------------------------------
 
@@ -497,8 +505,8 @@ namespace BelsaTra.APP_ASM
             {
                 poCRUDTarget.TBLData[0].RUID = poFormData.fldRUID;
             }
-            poCRUDTarget.TBLData[0].DTA_STS = psDTA_STS;
             poCRUDTarget.TBLData[0].DTA_STS = poFormData.fldDTA_STS;
+            poCRUDTarget.TBLData[0].DTA_STS = psDTA_STS;
             poCRUDTarget.TBLData[0].BP_STS = poFormData.fldBP_STS;
             poCRUDTarget.TBLData[0].STOCKIN_RUID = poFormData.fldSTOCKIN_RUID;
             poCRUDTarget.TBLData[0].STOCKOUT02_RUID = poFormData.fldSTOCKOUT02_RUID;
@@ -532,8 +540,8 @@ namespace BelsaTra.APP_ASM
             poCRUDTarget.TBLData[0].ADTRL_DT = clsGeneral.ClientSystemInfo.getAppDateTime();
             poCRUDTarget.TBLData[0].RSEQNO = modHelper.getRSEQNO("ASM02TRN_STOCKOUT");
             poCRUDTarget.TBLData[0].RUID = poFormData.fldSTOCKOUT02_RUID;
-            poCRUDTarget.TBLData[0].DTA_STS = psDTA_STS;
             poCRUDTarget.TBLData[0].DTA_STS = poFormData.fldDTA_STS;
+            poCRUDTarget.TBLData[0].DTA_STS = psDTA_STS;
             poCRUDTarget.TBLData[0].BP_STS = poFormData.fldBP_STS;
             poCRUDTarget.TBLData[0].STOCKIN_RUID = poFormData.fldSTOCKIN_RUID;
             poCRUDTarget.TBLData[0].STOCKOUT02_RUID = poFormData.fldSTOCKOUT02_RUID;
@@ -567,8 +575,8 @@ namespace BelsaTra.APP_ASM
             poCRUDTarget.TBLData[0].ADTRL_DT = clsGeneral.ClientSystemInfo.getAppDateTime();
             poCRUDTarget.TBLData[0].RSEQNO = modHelper.getRSEQNO("ASM02TRN_STOCKOUT");
             poCRUDTarget.TBLData[0].RUID = modHelper.getRUID();
-            poCRUDTarget.TBLData[0].DTA_STS = psDTA_STS;
             poCRUDTarget.TBLData[0].DTA_STS = poFormData.fldDTA_STS;
+            poCRUDTarget.TBLData[0].DTA_STS = psDTA_STS;
             poCRUDTarget.TBLData[0].BP_STS = poFormData.fldBP_STS;
             poCRUDTarget.TBLData[0].STOCKIN_RUID = poFormData.fldSTOCKIN_RUID;
             poCRUDTarget.TBLData[0].STOCKOUT02_RUID = poFormData.fldSTOCKOUT02_RUID;

@@ -30,12 +30,14 @@ namespace BelsaTra.Tests
             JsonElement loRecord = read("doPopDataByStockInRUID", lsStockInRUID);
             string lsRUID = loRecord.GetProperty("fldRUID").GetString();
             Assert.Equal("03/03/2026", loRecord.GetProperty("fldTRN_DT").GetString());
+            Assert.Equal("NEW", loRecord.GetProperty("fldDTA_STS").GetString());
             Assert.Equal(loForm["fldASST_TAG_ID"], read("doPopDataByRUID", lsRUID).GetProperty("fldASST_TAG_ID").GetString());
 
             loForm["fldRUID"] = lsRUID;
             loForm["fldDEPT_RUID"] = "HR";
-            call("doSaveData", loForm);
+            Assert.Equal("Data berhasil diubah", call("doSaveData", loForm).GetProperty("RSLT_MSG").GetString());
             loRecord = read("doPopDataByStockInRUID", lsStockInRUID);
+            Assert.Equal("UPD", loRecord.GetProperty("fldDTA_STS").GetString());
             Assert.Equal(lsRUID, loRecord.GetProperty("fldRUID").GetString());
             Assert.Equal("HR", loRecord.GetProperty("fldDEPT_RUID").GetString());
 

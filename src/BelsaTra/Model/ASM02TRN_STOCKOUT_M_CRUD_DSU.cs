@@ -34,7 +34,7 @@ namespace BelsaTra.Model
                 poMyConnection.DBConn.Open();
 
             }
-            catch (Exception ex) { vsMessages = ex.Message; }
+            catch (Exception ex) { vsMessages = ex.Message; throw; }
             finally { }
         }
 
@@ -186,19 +186,20 @@ namespace BelsaTra.Model
                                   string psCRUDMsgSuccess,
                                   string psActionType)
             {
+                int vsCounter = 0;
                 try
                 {
                     MySqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
                     {
-                        for (int vsCounter = 0; vsCounter < TBLData.Length; vsCounter++)
+                        for (vsCounter = 0; vsCounter < TBLData.Length; vsCounter++)
                         {
                             //Proses validasi data oleh sistem 
 
                             TBLData[vsCounter].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                             TBLData[vsCounter].RSLT_NO = "";
-                            TBLData[vsCounter].RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
+                            TBLData[vsCounter].RSLT_MSG = psCRUDMsgSuccess;
 
                             MySqlCommand.Parameters.Clear();
                             //Isi parameter untuk SP New, Upd, Del 
@@ -256,7 +257,7 @@ namespace BelsaTra.Model
                         }
                     }
                 }
-                catch (Exception ex) { TBLData[0].RSLT_MSG = ex.Message; }
+                catch (Exception ex) { TBLData[vsCounter].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid(); TBLData[vsCounter].RSLT_MSG = ex.Message; }
                 finally { }
             }
 
@@ -287,7 +288,7 @@ namespace BelsaTra.Model
                 string vsMessages = "";
                 try
                 {
-                    doCRUDRun("PKG01_ASM02TRN_STOCKOUT_P_DEL", clsMessages.msgCRUD.numCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
+                    doCRUDRun("PKG01_ASM02TRN_STOCKOUT_P_DEL", clsMessages.msgCRUD.msgCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception ex) { vsMessages = ex.Message; }
                 finally { }
@@ -350,6 +351,7 @@ namespace BelsaTra.Model
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = vsSQL;
 
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
 
 
@@ -359,6 +361,7 @@ namespace BelsaTra.Model
                     {
                         doClearTableData(ref TBLData);
                         doAddTableData(ref TBLData);
+                        vsReturn = clsGeneral.FlagInfo.getFlagValid();
 
                         if (MySqlDatareader["ADTRL_WKS"] != System.DBNull.Value) TBLData[0].ADTRL_WKS = (string)MySqlDatareader["ADTRL_WKS"];
                         if (MySqlDatareader["ADTRL_IP"] != System.DBNull.Value) TBLData[0].ADTRL_IP = (string)MySqlDatareader["ADTRL_IP"];
@@ -392,7 +395,7 @@ namespace BelsaTra.Model
                         if (MySqlDatareader["ADD_FLD5"] != System.DBNull.Value) TBLData[0].ADD_FLD5 = (string)MySqlDatareader["ADD_FLD5"];
                     }
                 }
-                catch (Exception ex) { vsMessages = ex.Message; }
+                catch (Exception ex) { vsMessages = ex.Message; throw; }
                 finally { }
                 MySqlDatareader.Close();
                 return vsReturn;
@@ -420,6 +423,7 @@ namespace BelsaTra.Model
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = vsSQL;
 
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psID;
 
 
@@ -429,6 +433,7 @@ namespace BelsaTra.Model
                     {
                         doClearTableData(ref TBLData);
                         doAddTableData(ref TBLData);
+                        vsReturn = clsGeneral.FlagInfo.getFlagValid();
 
                         if (MySqlDatareader["ADTRL_WKS"] != System.DBNull.Value) TBLData[0].ADTRL_WKS = (string)MySqlDatareader["ADTRL_WKS"];
                         if (MySqlDatareader["ADTRL_IP"] != System.DBNull.Value) TBLData[0].ADTRL_IP = (string)MySqlDatareader["ADTRL_IP"];
@@ -462,7 +467,7 @@ namespace BelsaTra.Model
                         if (MySqlDatareader["ADD_FLD5"] != System.DBNull.Value) TBLData[0].ADD_FLD5 = (string)MySqlDatareader["ADD_FLD5"];
                     }
                 }
-                catch (Exception ex) { vsMessages = ex.Message; }
+                catch (Exception ex) { vsMessages = ex.Message; throw; }
                 finally { }
                 MySqlDatareader.Close();
                 return vsReturn;
@@ -490,6 +495,7 @@ namespace BelsaTra.Model
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandText = vsSQL;
 
+                    MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
 
 
@@ -499,6 +505,7 @@ namespace BelsaTra.Model
                     {
                         doClearTableData(ref TBLData);
                         doAddTableData(ref TBLData);
+                        vsReturn = clsGeneral.FlagInfo.getFlagValid();
 
                         if (MySqlDatareader["ADTRL_WKS"] != System.DBNull.Value) TBLData[0].ADTRL_WKS = (string)MySqlDatareader["ADTRL_WKS"];
                         if (MySqlDatareader["ADTRL_IP"] != System.DBNull.Value) TBLData[0].ADTRL_IP = (string)MySqlDatareader["ADTRL_IP"];
@@ -532,7 +539,7 @@ namespace BelsaTra.Model
                         if (MySqlDatareader["ADD_FLD5"] != System.DBNull.Value) TBLData[0].ADD_FLD5 = (string)MySqlDatareader["ADD_FLD5"];
                     }
                 }
-                catch (Exception ex) { vsMessages = ex.Message; }
+                catch (Exception ex) { vsMessages = ex.Message; throw; }
                 finally { }
                 MySqlDatareader.Close();
                 return vsReturn;

@@ -239,6 +239,7 @@ namespace BelsaTra.Model
       catch (Exception e)
       {
         sMessage = e.Message;
+        throw;
       }
       finally
       {
@@ -280,16 +281,17 @@ namespace BelsaTra.Model
 
       public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
       {
+        int iRow = 0;
         try
         {
           MySqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
           MySqlCommand.CommandText = psSPName;          
 
-          for (int iRow = 0; iRow < TBLData.Length; iRow++)
+          for (iRow = 0; iRow < TBLData.Length; iRow++)
           {
             TBLData[iRow].IS_VALID = BelsaTra.Helper.clsGeneral.FlagInfo.getFlagValid();
             TBLData[iRow].RSLT_NO = "";
-            TBLData[iRow].RSLT_MSG = BelsaTra.Helper.clsMessages.msgCRUD.msgCRUD_New_Success();
+            TBLData[iRow].RSLT_MSG = psCRUDMsgSuccess;
             MySqlCommand.Parameters.Clear();            
             BelsaTra.Helper.clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_WKS", TBLData[iRow].ADTRL_WKS);
             BelsaTra.Helper.clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_IP", TBLData[iRow].ADTRL_IP);
@@ -341,7 +343,8 @@ namespace BelsaTra.Model
         }
         catch (Exception e)
         {
-          TBLData[0].RSLT_MSG = e.Message;
+          TBLData[iRow].IS_VALID = BelsaTra.Helper.clsGeneral.FlagInfo.getFlagNotValid();
+          TBLData[iRow].RSLT_MSG = e.Message;
         }
         finally
         {
@@ -385,7 +388,7 @@ namespace BelsaTra.Model
         string sMessage = "";
         try
         {
-          doCRUDRun("PKG01_ASM01TRN_STOCKOUT_P_DEL", BelsaTra.Helper.clsMessages.msgCRUD.numCRUD_Del_Success(), BelsaTra.Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
+          doCRUDRun("PKG01_ASM01TRN_STOCKOUT_P_DEL", BelsaTra.Helper.clsMessages.msgCRUD.msgCRUD_Del_Success(), BelsaTra.Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
         }
         catch (Exception e)
         {
@@ -410,6 +413,8 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.CommandType = CommandType.Text;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -421,6 +426,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
@@ -443,6 +449,8 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.CommandType = CommandType.Text;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psID;          
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -454,6 +462,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
@@ -476,6 +485,8 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.CommandType = CommandType.Text;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -487,6 +498,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
@@ -509,6 +521,8 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.CommandType = CommandType.Text;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -520,6 +534,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
@@ -577,6 +592,7 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;          
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -620,6 +636,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
@@ -646,6 +663,7 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psID;          
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -689,6 +707,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
@@ -715,6 +734,7 @@ namespace BelsaTra.Model
 
           MySqlCommand.Connection = MyConnection.DBConn;
           MySqlCommand.CommandText = sSQL;
+          MySqlCommand.Parameters.Clear();
           MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;                    
           MySqlDatareader = MySqlCommand.ExecuteReader();
 
@@ -758,6 +778,7 @@ namespace BelsaTra.Model
         catch (Exception e)
         {
           sMessage = e.Message;
+          throw;
         }
         finally
         {
