@@ -82,6 +82,7 @@ namespace System.Data.SqlClient
 
         public int ExecuteNonQuery() { return Inner.ExecuteNonQuery(); }
         public SqlDataReader ExecuteReader() { return new SqlDataReader(Inner.ExecuteReader()); }
+        public SqlDataReader ExecuteReader(CommandBehavior poBehavior) { return new SqlDataReader(Inner.ExecuteReader(poBehavior)); }
     }
 
     // A DbDataReader, so that DataTable.Load takes it.

@@ -616,12 +616,16 @@ namespace BelsaTra
                         {
                             COLUMN_CONFIG aColCon = new COLUMN_CONFIG();
                             aColCon.CONFIG_FIELD_NAME = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_FIELD_NAME;
-                            aColCon.CONFIG_LANG_ID = clsXML.clsLanguage.getLangByID(arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_LANG_ID);
+                            aColCon.CONFIG_FIELD_NAME_ALIAS = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_FIELD_NAME_ALIAS;
+                            aColCon.CONFIG_LANG_ID = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_LANG_ID;
                             aColCon.CONFIG_WIDTH = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_WIDTH;
                             aColCon.CONFIG_HEIGHT = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_HEIGHT;
                             aColCon.CONFIG_ISHIDDEN = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_ISHIDDEN;
                             aColCon.CONFIG_IS_PK = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_IS_PK;
                             aColCon.CONFIG_IS_SEARCHKEY = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_IS_SEARCHKEY;
+                            aColCon.CONFIG_IS_ADVSEARCH = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_IS_ADVSEARCH;
+                            aColCon.CONFIG_AS_LANG_ID = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_AS_LANG_ID;
+                            aColCon.CONFIG_AS_DATATYPE = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_AS_DATATYPE;
                             rtnValue.Add(aColCon);
                         }
                     }
@@ -779,6 +783,7 @@ namespace BelsaTra
                         catch (Exception e)
                         {
                             vsError = e.Message;
+                            throw;
                         }
                         finally
                         {
@@ -893,6 +898,7 @@ namespace BelsaTra
                         catch (Exception e)
                         {
                             vsError = e.Message;
+                            throw;
                         }
                         finally
                         {
@@ -1029,12 +1035,16 @@ namespace BelsaTra
                         {
                             COLUMN_CONFIG aColCon = new COLUMN_CONFIG();
                             aColCon.CONFIG_FIELD_NAME = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_FIELD_NAME;
-                            aColCon.CONFIG_LANG_ID = clsXML.clsLanguage.getLangByID(arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_LANG_ID);
+                            aColCon.CONFIG_FIELD_NAME_ALIAS = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_FIELD_NAME_ALIAS;
+                            aColCon.CONFIG_LANG_ID = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_LANG_ID;
                             aColCon.CONFIG_WIDTH = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_WIDTH;
                             aColCon.CONFIG_HEIGHT = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_HEIGHT;
                             aColCon.CONFIG_ISHIDDEN = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_ISHIDDEN;
                             aColCon.CONFIG_IS_PK = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_IS_PK;
                             aColCon.CONFIG_IS_SEARCHKEY = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_IS_SEARCHKEY;
+                            aColCon.CONFIG_IS_ADVSEARCH = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_IS_ADVSEARCH;
+                            aColCon.CONFIG_AS_LANG_ID = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_AS_LANG_ID;
+                            aColCon.CONFIG_AS_DATATYPE = arecColConfig.COLUMN_CONFIG_DS[i].CONFIG_AS_DATATYPE;
                             rtnValue.Add(aColCon);
                         }
                     }
@@ -1192,6 +1202,7 @@ namespace BelsaTra
                         catch (Exception e)
                         {
                             vsError = e.Message;
+                            throw;
                         }
                         finally
                         {
@@ -1306,6 +1317,7 @@ namespace BelsaTra
                         catch (Exception e)
                         {
                             vsError = e.Message;
+                            throw;
                         }
                         finally
                         {
@@ -1379,6 +1391,7 @@ namespace BelsaTra
                         catch (Exception e)
                         {
                             vsError = e.Message;
+                            throw;
                         }
                         finally
                         {
@@ -1451,6 +1464,7 @@ namespace BelsaTra
                         catch (Exception e)
                         {
                             vsError = e.Message;
+                            throw;
                         }
                         finally
                         {

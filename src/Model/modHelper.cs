@@ -56,7 +56,7 @@ namespace BelsaTra.Model
             SqlCommand loMySqlCommand = new SqlCommand();
             loMySqlCommand.Connection = getOpenConnection().DBConn;
             loMySqlCommand.CommandText = "select RUID, " + psDescType + " FROM " + psDataSource + " ORDER BY " + psDescType;
-            return loMySqlCommand.ExecuteReader();
+            return loMySqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
         }
     }
 }

@@ -87,6 +87,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     sRetResult = ex.Message;
+                    throw;
                 }
                 finally
                 {

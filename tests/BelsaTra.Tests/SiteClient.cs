@@ -25,6 +25,11 @@ namespace BelsaTra.Tests
             return JsonDocument.Parse(lsBody).RootElement.GetProperty("d");
         }
 
+        public HttpStatusCode PostStatus(string psMethodPath, object poArgs)
+        {
+            return moHttp.PostAsync(psMethodPath, new StringContent(JsonSerializer.Serialize(poArgs), Encoding.UTF8, "application/json")).Result.StatusCode;
+        }
+
         // the rows a lookup of XML_LKP_CONF.xml finds for one search value (null when none)
         public JsonElement Lookup(string psLkpID, string psSearchValue)
         {

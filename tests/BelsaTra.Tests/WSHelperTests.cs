@@ -48,6 +48,18 @@ namespace BelsaTra.Tests
         }
 
         [Fact]
+        public void UnknownConfigurationIdAnswersAnErrorNotAnEmptyResult()
+        {
+            string lsItemNo = SiteClient.NewKey("CFG");
+            newStockIn(lsItemNo, "");
+            var loUnknown = new { ConfigID = "UXK_NONE", FieldID = "fldX", MainRUIDValue = "", SearchRUIDValue = "X", isExist = "N", FieldMessage = "" };
+            var loTaken = new { ConfigID = "UXK_STOCKIN_ITMNO", FieldID = "fldPROD_ITMNO", MainRUIDValue = "ANOTHER", SearchRUIDValue = lsItemNo, isExist = "N", FieldMessage = "" };
+            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, moSite.PostStatus(SERVICE + "showUniqueXK", new { poParUNIQUE_XK = new object[] { loUnknown, loTaken } }));
+            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, moSite.PostStatus(SERVICE + "showLookUp", new { psLkpID = "LKP_NONE", psSearchValue = new[] { "X" } }));
+            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, moSite.PostStatus(SERVICE + "showList", new { psLkpID = "LST_NONE", psSearchValue = new[] { "X" }, psIsGetData = "Y" }));
+        }
+
+        [Fact]
         public void InlineLookupAndUniqueKeyFindTheRecordByItsValues()
         {
             string lsItemNo = SiteClient.NewKey("UXK");

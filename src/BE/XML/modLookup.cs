@@ -30,6 +30,7 @@ namespace BelsaTra.Model
             catch (Exception ex)
             {
                 sRetResult = ex.Message; // last exception
+                throw;
             }
             finally
             {
@@ -180,6 +181,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     sRetResult = ex.Message; // last exception
+                    throw;
                 }
                 finally
                 {
@@ -220,6 +222,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     sRetResult = ex.Message; // last exception
+                    throw;
                 }
                 finally
                 {

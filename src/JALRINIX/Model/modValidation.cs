@@ -31,6 +31,7 @@ namespace BelsaTra.Model
             catch (Exception ex)
             {
                 vsErr = ex.Message;
+                throw;
             }
             finally
             {
@@ -93,6 +94,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     vsErr = ex.Message;
+                    throw;
                 }
                 finally
                 {

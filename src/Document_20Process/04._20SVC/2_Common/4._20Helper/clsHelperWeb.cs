@@ -34,6 +34,7 @@ using System;
 						 lsOption = lsOption + "<option value=\"" + lsVal + "\">" + lsDesc + "</option>";
 					 }
 					 lsOption += "</select>";
+					 loDr.Close();
 				 }
 				 catch (Exception ex)
 				 {
@@ -77,6 +78,7 @@ using System;
 						 lsOption = lsOption + "<option value=\"" + lsVal + "\">" + lsDesc + "</option>";
 					 }
 					 lsOption += "</select>";
+					 loDr.Close();
 				 }
 				 catch (Exception ex)
 				 {
