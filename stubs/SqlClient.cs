@@ -28,6 +28,17 @@ namespace System.Data.SqlClient
         }
 
         public void Close() { Inner.Close(); }
+        public SqlTransaction BeginTransaction() { return new SqlTransaction(Inner.BeginTransaction()); }
+    }
+
+    public class SqlTransaction
+    {
+        internal readonly MySqlTransaction Inner;
+
+        internal SqlTransaction(MySqlTransaction poInner) { Inner = poInner; }
+
+        public void Commit() { Inner.Commit(); }
+        public void Rollback() { Inner.Rollback(); }
     }
 
     public class SqlParameter
@@ -68,6 +79,7 @@ namespace System.Data.SqlClient
     {
         internal readonly MySqlCommand Inner = new MySqlCommand();
         private SqlConnection moConnection;
+        private SqlTransaction moTransaction;
 
         public SqlCommand() { Parameters = new SqlParameterCollection(Inner.Parameters); }
 
@@ -78,6 +90,12 @@ namespace System.Data.SqlClient
         {
             get { return moConnection; }
             set { moConnection = value; Inner.Connection = value == null ? null : value.Inner; }
+        }
+
+        public SqlTransaction Transaction
+        {
+            get { return moTransaction; }
+            set { moTransaction = value; Inner.Transaction = value == null ? null : value.Inner; }
         }
 
         public int ExecuteNonQuery() { return Inner.ExecuteNonQuery(); }

@@ -34,6 +34,7 @@ namespace BelsaTra.Model
             catch (Exception ex)
             {
                 vsErr = ex.Message;
+                throw;
             }
             finally
             {
@@ -227,12 +228,13 @@ namespace BelsaTra.Model
 
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
+                int vI = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (int vI = 0; vI < TBLData.Length; vI++)
+                    for (vI = 0; vI < TBLData.Length; vI++)
                     {
                         TBLData[vI].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                         TBLData[vI].RSLT_NO = "";
@@ -278,7 +280,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    TBLData[0].RSLT_MSG = ex.Message;
+                    TBLData[vI].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[vI].RSLT_MSG = ex.Message;
                 }
                 finally
                 {
@@ -311,9 +314,15 @@ namespace BelsaTra.Model
 
                 try
                 {
+                    // the delete and the insert that replace the address are kept or undone together
+                    MySqlCommand.Transaction = MyConnection.DBConn.BeginTransaction();
                     doCRUDRun("PKG01_MST01RSRC_ADDR_P_DEL", clsMessages.msgCRUD.numCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
 
-                    doCRUDRun("PKG01_MST01RSRC_ADDR_P_NEW", clsMessages.msgCRUD.msgCRUD_Upd_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
+                    if (!Array.Exists(TBLData, r => r.IS_VALID != clsGeneral.FlagInfo.getFlagValid()))
+                        doCRUDRun("PKG01_MST01RSRC_ADDR_P_NEW", clsMessages.msgCRUD.msgCRUD_Upd_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
+
+                    if (Array.Exists(TBLData, r => r.IS_VALID != clsGeneral.FlagInfo.getFlagValid())) MySqlCommand.Transaction.Rollback(); else MySqlCommand.Transaction.Commit();
+                    MySqlCommand.Transaction = null;
 
                 }
                 catch (Exception ex)

@@ -34,6 +34,7 @@ namespace BelsaTra.Model
             catch (Exception ex)
             {
                 sRetResult = ex.Message; // last exception
+                throw;
             }
             finally
             {
@@ -255,12 +256,13 @@ namespace BelsaTra.Model
 
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
+                int index = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (int index = 0; index < TBLData.Length; index++)
+                    for (index = 0; index < TBLData.Length; index++)
                     {
                         TBLData[index].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                         TBLData[index].RSLT_NO = "";
@@ -315,7 +317,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    TBLData[0].RSLT_MSG = ex.Message; // last exception
+                    TBLData[index].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[index].RSLT_MSG = ex.Message; // last exception
                 }
                 finally
                 {

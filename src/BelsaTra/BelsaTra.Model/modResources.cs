@@ -511,6 +511,7 @@ namespace BelsaTra.Model
             catch (Exception ex)
             {
                 errMsg = ex.Message;
+                throw;
             }
             finally
             {
@@ -570,12 +571,13 @@ namespace BelsaTra.Model
                                   string psCRUDMsgSuccess,
                                   string psActionType)
             {
+                var vnTBLData = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (var vnTBLData = 0; vnTBLData < TBLData.Length; vnTBLData++)
+                    for (vnTBLData = 0; vnTBLData < TBLData.Length; vnTBLData++)
                     {
                         TBLData[vnTBLData].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                         TBLData[vnTBLData].RSLT_NO = "";
@@ -702,7 +704,8 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    TBLData[0].RSLT_MSG = ex.Message;
+                    TBLData[vnTBLData].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
+                    TBLData[vnTBLData].RSLT_MSG = ex.Message;
                 }
                 finally
                 {
@@ -776,7 +779,9 @@ namespace BelsaTra.Model
 
                     // SQL locked
                     MySqlCommand.Connection = MyConnection.DBConn;
+                    MySqlCommand.CommandType = CommandType.Text;
                     MySqlCommand.CommandText = lsSQL;
+                    MySqlCommand.Parameters.Clear();
 
                     MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psID;
 
@@ -790,6 +795,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     errMsg = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -1004,6 +1010,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     errMsg = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -1046,7 +1053,7 @@ namespace BelsaTra.Model
                     lsSQL += "FROM " + "VWMST01RSRC_CSTM_EMP ";
 
                     lsSQL += "where ";
-                    lsSQL += "FIELD_NAME = @Param1";
+                    lsSQL += "RES_ID = @Param1";
 
                     // SQL locked
                     MySqlCommand.Connection = MyConnection.DBConn;
@@ -1188,6 +1195,7 @@ namespace BelsaTra.Model
                 catch (Exception ex)
                 {
                     errMsg = ex.Message;
+                    throw;
                 }
                 finally
                 {

@@ -269,12 +269,13 @@ namespace BelsaTra.Model
              *******************/
             public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
+                System.Int32 j = 0;
                 try
                 {
                     MySqlCommand.CommandType = CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
-                    for (System.Int32 j = 0; j < TBLData.Length; ++j)
+                    for (j = 0; j < TBLData.Length; ++j)
                     {
                         TBLData[j].IS_VALID = clsGeneral.FlagInfo.getFlagValid(); ;
                         TBLData[j].RSLT_NO = "";
@@ -403,7 +404,7 @@ namespace BelsaTra.Model
                         }
                     }
                 }
-                catch (Exception MyException) { this.TBLData[0].RSLT_MSG = MyException.Message; }
+                catch (Exception MyException) { this.TBLData[j].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid(); this.TBLData[j].RSLT_MSG = MyException.Message; }
                 finally { }
             }
 
@@ -454,6 +455,7 @@ namespace BelsaTra.Model
             catch (Exception MyException)
             {
                 vsErrMsg = MyException.Message;
+                throw;
             }
             finally { }
         }
