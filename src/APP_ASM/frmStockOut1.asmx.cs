@@ -86,6 +86,7 @@ namespace BelsaTra.APP_ASM
                 loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Upd_Success();
 
                 voFormData.fldSTOCKOUT02_RUID = modHelper.getRUID();
+                voFormData.fldRUID = loCRUD01.getRUIDByStockIn_RUID(voFormData.fldSTOCKIN_RUID);
                 doFillDataASMStockOut01(lsCRUDMode, loCRUD01, voFormData);
                 doFillDataASMStockOut02(lsCRUDMode, loCRUD02, voFormData);
                 loCRUD01.doCRUDUpd();

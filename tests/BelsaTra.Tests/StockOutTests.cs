@@ -33,7 +33,6 @@ namespace BelsaTra.Tests
             Assert.Equal("NEW", loRecord.GetProperty("fldDTA_STS").GetString());
             Assert.Equal(loForm["fldASST_TAG_ID"], read("doPopDataByRUID", lsRUID).GetProperty("fldASST_TAG_ID").GetString());
 
-            loForm["fldRUID"] = lsRUID;
             loForm["fldDEPT_RUID"] = "HR";
             Assert.Equal("Data berhasil diubah", call("doSaveData", loForm).GetProperty("RSLT_MSG").GetString());
             loRecord = read("doPopDataByStockInRUID", lsStockInRUID);
