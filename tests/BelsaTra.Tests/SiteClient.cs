@@ -16,10 +16,14 @@ namespace BelsaTra.Tests
             BaseAddress = new Uri(BaseUrl + "/")
         };
 
+        private HttpResponseMessage send(string psMethodPath, object poArgs)
+        {
+            return moHttp.PostAsync(psMethodPath, new StringContent(JsonSerializer.Serialize(poArgs), Encoding.UTF8, "application/json")).Result;
+        }
+
         public JsonElement Post(string psMethodPath, object poArgs)
         {
-            var loContent = new StringContent(JsonSerializer.Serialize(poArgs), Encoding.UTF8, "application/json");
-            HttpResponseMessage loResponse = moHttp.PostAsync(psMethodPath, loContent).Result;
+            HttpResponseMessage loResponse = send(psMethodPath, poArgs);
             string lsBody = loResponse.Content.ReadAsStringAsync().Result;
             Assert.True(loResponse.IsSuccessStatusCode, psMethodPath + " answered " + (int)loResponse.StatusCode + ": " + lsBody);
             return JsonDocument.Parse(lsBody).RootElement.GetProperty("d");
@@ -27,7 +31,7 @@ namespace BelsaTra.Tests
 
         public HttpStatusCode PostStatus(string psMethodPath, object poArgs)
         {
-            return moHttp.PostAsync(psMethodPath, new StringContent(JsonSerializer.Serialize(poArgs), Encoding.UTF8, "application/json")).Result.StatusCode;
+            return send(psMethodPath, poArgs).StatusCode;
         }
 
         // the rows a lookup of XML_LKP_CONF.xml finds for one search value (null when none)

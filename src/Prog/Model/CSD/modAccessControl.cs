@@ -213,7 +213,7 @@ namespace BelsaTra.Model
                     vsReturn = ex.Message;
                     throw;
                 }
-                if (MySqlDatareader != null) MySqlDatareader.Close();
+                MySqlDatareader.Close();
                 return vsValid2;
             }
             #endregion
