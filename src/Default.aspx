@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BelsaTra/Default.aspx.cs" Inherits="BelsaTra.Default" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="BelsaTra.Default" %>
 <!DOCTYPE html>
 <html>
 <head>

@@ -1,7 +1,5 @@
-namespace BelsaTra
-{
-    public partial class DefaultLoginHRIS
-    {
+namespace BelsaTra {
+    public partial class Default {
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
     }
 }

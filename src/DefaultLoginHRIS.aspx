@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="BelsaTra.DefaultLoginHRIS" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DefaultLoginHRIS.aspx.cs" Inherits="BelsaTra.DefaultLoginHRIS" %>
 <!DOCTYPE html>
 <html>
 <head>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Source_Code/FENSAREX_HPYTmp_Process_POC/FENSAREX_HPYTmp_Process_POC/DefaultLogin_HRIS_ChangePassword.aspx.cs" Inherits="BelsaTra.DefaultLoginHRISChangePassword" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DefaultLogin_HRIS_ChangePassword.aspx.cs" Inherits="BelsaTra.DefaultLoginHRISChangePassword" %>
 <!DOCTYPE html>
 <html>
 <head>

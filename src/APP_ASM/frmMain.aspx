@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../02._Comprehensive_Code_Output/01._Web_Forms_Website/APP_ASM/frmMain.aspx.cs" Inherits="BelsaTra.APP_ASM.frmMain" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="frmMain.aspx.cs" Inherits="BelsaTra.APP_ASM.frmMain" %>
 <!DOCTYPE html>
 <html>
 <head>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="../02._Comprehensive_Code_Output/01._Web_Forms_Website/APP_ASM/frmStockIn_part1MAINSW_CRUD.ascx.cs" Inherits="BelsaTra.APP_ASM.frmStockIn_part1MAINSW_CRUD" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="frmStockIn_part1MAINSW_CRUD.ascx.cs" Inherits="BelsaTra.APP_ASM.frmStockIn_part1MAINSW_CRUD" %>
 <fieldset>
     <label>MAIN_RSEQNO <input type="text" id="fldMAIN_RSEQNO" /></label>
     <label>MAIN_RUID <input type="text" id="fldMAIN_RUID" /></label>

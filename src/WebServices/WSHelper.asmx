@@ -1,1 +1,1 @@
-<%@ WebService Language="C#" CodeBehind="../JALRINIX/WebServices/WSHelper.asmx.cs" Class="BelsaTra.WebServices.WSHelper" %>
+<%@ WebService Language="C#" CodeBehind="WSHelper.asmx.cs" Class="BelsaTra.WebServices.WSHelper" %>

@@ -1,5 +1,7 @@
-namespace BelsaTra {
-    public partial class Default {
+namespace BelsaTra
+{
+    public partial class DefaultLoginHRIS
+    {
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
     }
 }

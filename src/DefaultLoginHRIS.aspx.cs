@@ -1,0 +1,12 @@
+using System;
+
+namespace BelsaTra
+{
+    public partial class DefaultLoginHRIS : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Helper.clsSecurity.resetSessions();
+        }
+    }
+}
