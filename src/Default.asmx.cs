@@ -48,7 +48,6 @@ namespace BelsaTra
         {
             recUserLogin vrecUserLogin = new recUserLogin();
 
-
             vrecUserLogin.USR_ID = "";
             vrecUserLogin.USR_PSWD = "";
             vrecUserLogin.IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
@@ -109,7 +108,6 @@ namespace BelsaTra
             string sUserPswdDB = "";
             string sUserRuid = "";
             string sUserRESruid = "";
-            string sMdleInfo = "";
 
             bool bflagLogin = false;
             bool bflagMdle = false;
@@ -286,11 +284,6 @@ namespace BelsaTra
             string sUserRuid = "";
 
             string sDTA_STS = "";
-            string sHistType = "";
-            string sHistTY_Desc = "";
-            string sHistNTE_Desc = "";
-            string sHistRm_Desc = "";
-            string sADTRL_PRG = "";
 
             try
             {
@@ -320,12 +313,6 @@ namespace BelsaTra
                 if ((sUserInput.ToUpper() == sUserInputDB.ToUpper()) && (sUserPswdOld == sUserPswdDB) && (sUserPswdNew1 == sUserPswdNew2))
                 {
                     sDTA_STS = clsGeneral.StatusInfo.getDTA_STS_UPD();
-
-                    sHistType = clsGeneral.HistInfo.getHistTypeActUpd();
-                    sHistTY_Desc = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
-                    sHistNTE_Desc = "";
-                    sHistRm_Desc = "";
-                    sADTRL_PRG = "";
 
                     vrecChangePassword.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                     vrecChangePassword.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -386,11 +373,6 @@ namespace BelsaTra
             string sUserRuid = "";
 
             string sDTA_STS = "";
-            string sHistType = "";
-            string sHistTY_Desc = "";
-            string sHistNTE_Desc = "";
-            string sHistRm_Desc = "";
-            string sADTRL_PRG = "";
 
             try
             {
@@ -420,12 +402,6 @@ namespace BelsaTra
                 if ((sUserInput.ToUpper() == sUserInputDB.ToUpper()) && (sUserPswdOld == sUserPswdDB) && (sUserPswdNew1 == sUserPswdNew2))
                 {
                     sDTA_STS = clsGeneral.StatusInfo.getDTA_STS_UPD();
-
-                    sHistType = clsGeneral.HistInfo.getHistTypeActUpd();
-                    sHistTY_Desc = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
-                    sHistNTE_Desc = "";
-                    sHistRm_Desc = "";
-                    sADTRL_PRG = "";
 
                     vrecChangePassword.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                     vrecChangePassword.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();

@@ -327,10 +327,7 @@ namespace BelsaTra.APP_ASM
 		[WebMethod]
 		public string isValidData(recFormData voFormData)
 		{
-			const string FLAG_VALID = "N";
-			string lsTableName = "", lsFldInfo = "", lsTxtFld = "", lsErrMsg = "";
-
-			return "Y";
+			return clsGeneral.FlagInfo.getFlagValid();
 		}
 
 		[WebMethod(EnableSession = true)]
@@ -339,14 +336,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActNew();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -379,14 +368,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_UPD();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActUpd();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -408,14 +389,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_DEL();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActDel();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActDel();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();
@@ -451,14 +424,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActNew();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -496,14 +461,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_UPD();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActUpd();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -530,14 +487,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_DEL();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActDel();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActDel();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();
@@ -579,14 +528,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActNew();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -624,14 +565,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_UPD();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActUpd();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -658,14 +591,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_DEL();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActDel();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActDel();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();
@@ -706,14 +631,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActNew();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -751,14 +668,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_UPD();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActUpd();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -785,14 +694,6 @@ namespace BelsaTra.APP_ASM
 			recFormData loRst = new recFormData();
 
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_DEL();
-			string HISTACT = clsGeneral.HistInfo.getHistTypeActDel();
-			string HISTDESC1 = clsGeneral.HistInfo.getHistTypeDesc1ActDel();
-			const string HISTDESC2 = "";
-
-			string lsValidMsg = "", lsSQLArgs = "", lsErrMsg = "";
-			const string HISTDESC3 = "";
-			const string HISTDESC4 = "";
-			const string HISTDESC5 = "";
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
 			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();

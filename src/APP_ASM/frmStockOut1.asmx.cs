@@ -13,7 +13,6 @@ using BelsaTra.Model;
 using static BelsaTra.Model.modASMStockOut;
 using static BelsaTra.Model.modASMStockOut02;
 
-
 namespace BelsaTra.APP_ASM
 {
     [WebService(Namespace = "http://tempuri.org/")]
@@ -26,15 +25,10 @@ namespace BelsaTra.APP_ASM
         public string isValidData(recFormData voFormData)
         {
             // Begin -- Check Duplicate Data
-            string lsStatus = "N";
-            string lsRES_DESC_GRP = "";
-            string lsRES_DESC = "";
-            string lsRES_REM = "";
-
             #region Compose Validation for Checking All Conditions Succeed
             // This part is for validation before doing CRUD
             // Condition Succeed
-            return lsStatus = "Y";
+            return clsGeneral.FlagInfo.getFlagValid();
             #endregion
             // End -- Check Duplicate Data
         }
@@ -44,12 +38,6 @@ namespace BelsaTra.APP_ASM
         {
             recFormData loResult = new recFormData();
             string lsCRUDMode;
-            string lsDocTypeRUID;
-            string lsDocTypeUserID;
-            string lsTrnStsRUID;
-
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
 
             // Link to CRUD
             // -----------------------------------------------------------------------------------
@@ -60,9 +48,6 @@ namespace BelsaTra.APP_ASM
             if (loCRUD01.IsCRUDExistByStockIn_RUID(voFormData.fldSTOCKIN_RUID) != clsGeneral.FlagInfo.getFlagValid())
             {
                 lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
-
-                lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActNew();
-                lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
 
                 loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                 loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -77,9 +62,6 @@ namespace BelsaTra.APP_ASM
             else
             {
                 lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_UPD();
-
-                lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
-                lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
                 loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                 loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -109,20 +91,11 @@ namespace BelsaTra.APP_ASM
         {
             recFormData loResult = new recFormData();
             string lsCRUDMode;
-            string lsDocTypeRUID;
-            string lsDocTypeUserID;
-            string lsTrnStsRUID;
-
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
 
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
-
-            lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActNew();
-            lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
             loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -158,20 +131,11 @@ namespace BelsaTra.APP_ASM
         {
             recFormData loResult = new recFormData();
             string lsCRUDMode;
-            string lsDocTypeRUID;
-            string lsDocTypeUserID;
-            string lsTrnStsRUID;
-
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
 
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_UPD();
-
-            lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
-            lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
             loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -199,20 +163,11 @@ namespace BelsaTra.APP_ASM
         {
             recFormData loResult = new recFormData();
             string lsCRUDMode;
-            string lsDocTypeRUID;
-            string lsDocTypeUserID;
-            string lsTrnStsRUID;
-
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
 
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_DEL();
-
-            lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
-            lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
             loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();
@@ -269,11 +224,6 @@ namespace BelsaTra.APP_ASM
             recFormData loResult = new recFormData();
             string lsCRUDMode;
 
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
-            string lsActTypeDesc2;
-            string lsActTypeReffRUID;
-
             // Link to CRUD
             // -----------------------------------------------------------------------------------
             ASMStockOutCRUD loCRUD01 = new ASMStockOutCRUD();
@@ -283,9 +233,6 @@ namespace BelsaTra.APP_ASM
             if (loCRUD01.IsCRUDExistBy_RUID(voFormData.fldRUID) != clsGeneral.FlagInfo.getFlagValid())
             {
                 lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
-
-                lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActNew();
-                lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
 
                 loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                 loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -302,9 +249,6 @@ namespace BelsaTra.APP_ASM
             else
             {
                 lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_UPD();
-
-                lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
-                lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
                 loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                 loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -335,16 +279,10 @@ namespace BelsaTra.APP_ASM
             recFormData loResult = new recFormData();
             string lsCRUDMode;
 
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
-
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
-
-            lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActNew();
-            lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActNew();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
             loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
@@ -381,16 +319,10 @@ namespace BelsaTra.APP_ASM
             recFormData loResult = new recFormData();
             string lsCRUDMode;
 
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
-
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_UPD();
-
-            lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
-            lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
             loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Upd_Success();
@@ -419,16 +351,10 @@ namespace BelsaTra.APP_ASM
             recFormData loResult = new recFormData();
             string lsCRUDMode;
 
-            string lsActTypeRUID;
-            string lsActTypeDesc1;
-
             // Return Value Initial
             // Normally If System Get any Exception
             // -----------------------------------------------------------------------------------
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_DEL();
-
-            lsActTypeRUID = clsGeneral.HistInfo.getHistTypeActUpd();
-            lsActTypeDesc1 = clsGeneral.HistInfo.getHistTypeDesc1ActUpd();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
             loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_Del_Success();

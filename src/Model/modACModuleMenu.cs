@@ -228,7 +228,6 @@ namespace BelsaTra.Model
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
-            private string vsSQL;
 
 
             public struct RECData
@@ -528,7 +527,6 @@ namespace BelsaTra.Model
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
-            private string vsSQL;
 
 
             public struct RECData

@@ -14,7 +14,6 @@ namespace BelsaTra.Model
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
 
-            string vsSQL = "";
 
             public struct RECData
             {
@@ -425,7 +424,6 @@ namespace BelsaTra.Model
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
 
-            string vsSQL = "";
 
             public struct RECData
             {
@@ -743,7 +741,6 @@ namespace BelsaTra.Model
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
 
-            string vsSQL = "";
 
             public struct RECData
             {

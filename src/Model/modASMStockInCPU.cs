@@ -13,8 +13,6 @@ namespace BelsaTra.Model
             private modDBUSE MyDBUse;
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
-            private SqlDataReader MySqlDatareader;
-            private string vsSQL;
 
             public RECData[] TBLData;
 
@@ -283,7 +281,6 @@ namespace BelsaTra.Model
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
-            private string vsSQL;
 
             public RECData[] TBLData;
             public System.Data.DataTable TBLDataTable;

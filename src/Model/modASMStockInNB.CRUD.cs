@@ -70,9 +70,7 @@ namespace BelsaTra.Model
             private modDBUSE MyDBUse;
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
-            private SqlDataReader MySqlDatareader;
 
-            private string vsSQL;
 
             //set TBL Data
             public RECData[] TBLData;

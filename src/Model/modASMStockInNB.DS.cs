@@ -121,7 +121,6 @@ namespace BelsaTra.Model
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
 
-            private string vsSQL;
 
             //For Binding Model
             public RECData[] TBLData;

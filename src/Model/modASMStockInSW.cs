@@ -16,7 +16,6 @@ namespace BelsaTra.Model
             Helper.clsDBMSSQL MyConnection;
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
-            string vsSQL;
             public RECData[] TBLData;
             //-------------------------------------------------------------------------------------------------------------
             private static void initObjects(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection, ref SqlCommand poMySqlCommand, ref RECData[] poTBLData) //chk
@@ -280,7 +279,6 @@ namespace BelsaTra.Model
             Helper.clsDBMSSQL MyConnection;
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
-            string vsSQL;
             public RECData[] TBLData;
             public DataTable TBLDataTable;
             public DataSet TBLDataSet;

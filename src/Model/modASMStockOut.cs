@@ -268,7 +268,6 @@ namespace BelsaTra.Model
       private BelsaTra.Helper.clsDBMSSQL MyConnection;
       private System.Data.SqlClient.SqlCommand MySqlCommand;
       private System.Data.SqlClient.SqlDataReader MySqlDatareader;
-      private string vsSQL;
       public modASMStockOut.RECData[] TBLData;
 
       public ASMStockOutCRUD()
@@ -550,7 +549,6 @@ namespace BelsaTra.Model
       private BelsaTra.Helper.clsDBMSSQL MyConnection;
       private System.Data.SqlClient.SqlCommand MySqlCommand;
       private System.Data.SqlClient.SqlDataReader MySqlDatareader;
-      private string vsSQL;
       public modASMStockOut.RECData[] TBLData;
       
       public ASMStockOutDS(string psSearchBy, string psKey)

@@ -166,9 +166,7 @@ namespace BelsaTra.Model
             private modDBUSE MyDBUse;
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
-            private SqlDataReader MySqlDatareader;
 
-            private string vsSQL;
             public RECData[] TBLData;
             #endregion
 
@@ -309,7 +307,6 @@ namespace BelsaTra.Model
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
 
-            private string vsSQL;
             public RECData[] TBLData;
 
             private static readonly string[] vaFieldNames = new string[]

@@ -28,7 +28,6 @@ namespace BelsaTra.Model
             private SqlCommand MySqlCommand;
             private SqlDataReader MySqlDatareader;
 
-            private string vsSQL;
             public RECData[] TBLData;
             #endregion
 

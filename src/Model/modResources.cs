@@ -552,7 +552,6 @@ namespace BelsaTra.Model
             clsDBMSSQL MyConnection;
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
-            String vsSQL;
 
             public RECData[] TBLData;
 
@@ -813,7 +812,6 @@ namespace BelsaTra.Model
             clsDBMSSQL MyConnection;
             SqlCommand MySqlCommand;
             SqlDataReader MySqlDatareader;
-            String vsSQL;
 
             public RECDataDS[] TBLData;
 

@@ -211,9 +211,7 @@ namespace BelsaTra.Model
             private clsDBMSSQL MyConnection;
 
             private SqlCommand MySqlCommand;
-            private SqlDataReader MySqlDatareader;
 
-            private string vsSQL;
 
             public RECData[] TBLData;
 

@@ -239,9 +239,7 @@ namespace BelsaTra.Model
             private modDBUSE MyDBUse;
             private clsDBMSSQL MyConnection;
             private SqlCommand MySqlCommand;
-            private SqlDataReader MySqlDatareader;
 
-            private string vsSQL = "";
 
             // enumerate each record needed
 

@@ -238,9 +238,7 @@ namespace BelsaTra.Model
             modDBUSE MyDBUse;
             clsDBMSSQL MyConnection;
             SqlCommand MySqlCommand;
-            SqlDataReader MySqlDatareader;
 
-            string vsSQL;
             #endregion Declaration
             #region Table Constructor
             public RECData[] TBLData;
