@@ -154,7 +154,7 @@ namespace BelsaTra
 
                     //check user mdle rights
 
-                    modAccessControl.LoginInfo vreLoginInfo01 = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.setMdleHRIS());
+                    modAccessControl.LoginInfo vreLoginInfo01 = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleHRIS());
                     if (vreLoginInfo01.TBLData.Length > 0)
                     {
                         bflagMdle = true;
@@ -163,8 +163,8 @@ namespace BelsaTra
                     if (bflagMdle)
                     {
 
-                        HttpContext.Current.Session["AppMdleRUID"] = clsGeneral.AppModuleInfo.setMdleHRIS();
-                        vrecUserLogin.RSLT_URL = clsGeneral.AppModuleInfo.setURLMdleHRIS();
+                        HttpContext.Current.Session["AppMdleRUID"] = clsGeneral.AppModuleInfo.getMdleHRIS();
+                        vrecUserLogin.RSLT_URL = clsGeneral.AppModuleInfo.getURLMdleHRIS();
 
                     }
                     else
@@ -222,7 +222,7 @@ namespace BelsaTra
                 sUserInput = voFormData.USR_ID;
                 sUserPswd = voFormData.USR_PSWD;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.setMdleASMIT());
+                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleASMIT());
                 if (vreLoginInfo.TBLData.Length > 0)
                 {
                     sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
@@ -241,8 +241,8 @@ namespace BelsaTra
                     HttpContext.Current.Session["AppUsrID"] = sUserInputDB;
                     HttpContext.Current.Session["AppUsrRUID"] = sUserRuid;
 
-                    HttpContext.Current.Session["AppMdleRUID"] = clsGeneral.AppModuleInfo.setMdleASMIT();
-                    vrecUserLogin.RSLT_URL = clsGeneral.AppModuleInfo.setURLMdleASMIT();
+                    HttpContext.Current.Session["AppMdleRUID"] = clsGeneral.AppModuleInfo.getMdleASMIT();
+                    vrecUserLogin.RSLT_URL = clsGeneral.AppModuleInfo.getURLMdleASMIT();
 
                 }
                 else
@@ -301,7 +301,7 @@ namespace BelsaTra
                 sUserPswdNew1 = voFormData.USR_PSWD_NEW1;
                 sUserPswdNew2 = voFormData.USR_PSWD_NEW2;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.setMdleHRIS());
+                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleHRIS());
                 if (vreLoginInfo.TBLData.Length > 0)
                 {
                     sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
@@ -326,7 +326,7 @@ namespace BelsaTra
                     vrecChangePassword.IS_VALID = voModelCRUD.TBLData[0].IS_VALID;
                     vrecChangePassword.RSLT_MSG = voModelCRUD.TBLData[0].RSLT_MSG;
 
-                    vrecChangePassword.RSLT_URL = clsGeneral.AppModuleInfo.setURLMdleHRIS();
+                    vrecChangePassword.RSLT_URL = clsGeneral.AppModuleInfo.getURLMdleHRIS();
 
                 }
                 else
@@ -390,7 +390,7 @@ namespace BelsaTra
                 sUserPswdNew1 = voFormData.USR_PSWD_NEW1;
                 sUserPswdNew2 = voFormData.USR_PSWD_NEW2;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.setMdleASMIT());
+                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleASMIT());
                 if (vreLoginInfo.TBLData.Length > 0)
                 {
                     sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
@@ -415,7 +415,7 @@ namespace BelsaTra
                     vrecChangePassword.IS_VALID = voModelCRUD.TBLData[0].IS_VALID;
                     vrecChangePassword.RSLT_MSG = voModelCRUD.TBLData[0].RSLT_MSG;
 
-                    vrecChangePassword.RSLT_URL = clsGeneral.AppModuleInfo.setURLMdleASMIT();
+                    vrecChangePassword.RSLT_URL = clsGeneral.AppModuleInfo.getURLMdleASMIT();
 
                 }
                 else
@@ -449,13 +449,13 @@ namespace BelsaTra
         [WebMethod(EnableSession = true)]
         public string getURLMainHRIS()
         {
-            return (clsGeneral.AppModuleInfo.setURLMdleHRIS());
+            return (clsGeneral.AppModuleInfo.getURLMdleHRIS());
         }
 
         [WebMethod(EnableSession = true)]
         public string getURLMainASMIT()
         {
-            return (clsGeneral.AppModuleInfo.setURLMdleASMIT());
+            return (clsGeneral.AppModuleInfo.getURLMdleASMIT());
         }
 
         private void doFillDataACUserAccess01(string psDTA_STS, modAccessControl.ACUserAccessCRUD poCRUDTarget, modAccessControl.LoginInfo poFormData)

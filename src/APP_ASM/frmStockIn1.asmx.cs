@@ -338,7 +338,7 @@ namespace BelsaTra.APP_ASM
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 			loRst.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 
 			ASMStockInCRUD loCRUD = new ASMStockInCRUD();
@@ -348,7 +348,7 @@ namespace BelsaTra.APP_ASM
 			{
 				loCRUD.doCRUDNew();
 				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
-				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
 			}
@@ -426,7 +426,7 @@ namespace BelsaTra.APP_ASM
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 			loRst.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 
 			ASMStockInCRUD loCRUD = new ASMStockInCRUD();
@@ -441,7 +441,7 @@ namespace BelsaTra.APP_ASM
 				loCRUD.doCRUDNew();
 				loCRUDCPU.doCRUDNew();
 				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
-				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
 			}
@@ -513,7 +513,7 @@ namespace BelsaTra.APP_ASM
 			loRst.RSLT_NO = clsMessages.msgDS.numDS_Success();
 			loRst.RSLT_MSG = clsMessages.msgDS.msgDS_Success();
 
-			SMStockInCPUDS loDS = new SMStockInCPUDS(clsGeneral.SEARCH_METHOD.getSM_RUID(), psRUID);
+			ASMStockInCPUDS loDS = new ASMStockInCPUDS(clsGeneral.SEARCH_METHOD.getSM_RUID(), psRUID);
 			doFillFormDataWithASMStockIn01(loRst, loDS);
 
 			return loRst;
@@ -530,7 +530,7 @@ namespace BelsaTra.APP_ASM
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 			loRst.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 
 			ASMStockInCRUD loCRUD = new ASMStockInCRUD();
@@ -545,7 +545,7 @@ namespace BelsaTra.APP_ASM
 				loCRUD.doCRUDNew();
 				loCRUDNB.doCRUDNew();
 				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
-				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
 			}
@@ -633,7 +633,7 @@ namespace BelsaTra.APP_ASM
 			string DTASTS = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
 			loRst.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+			loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 			loRst.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 
 			ASMStockInCRUD loCRUD = new ASMStockInCRUD();
@@ -648,7 +648,7 @@ namespace BelsaTra.APP_ASM
 				loCRUD.doCRUDNew();
 				loCRUDSW.doCRUDNew();
 				loRst.IS_VALID = loCRUD.TBLData[0].IS_VALID;
-				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+				loRst.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
 				loRst.RSLT_MSG = loCRUD.TBLData[0].RSLT_MSG;
 				loRst.RSLT_URL = "";
 			}
@@ -881,7 +881,7 @@ namespace BelsaTra.APP_ASM
 				poFormData.fldADD_FLD5 = poDS.TBLData[0].ADD_FLD5;
 			}
 		}
-		private void doFillFormDataWithASMStockIn01(recFormDataCPU poFormData, SMStockInCPUDS poDS)
+		private void doFillFormDataWithASMStockIn01(recFormDataCPU poFormData, ASMStockInCPUDS poDS)
 		{
 			poFormData.fldADTRL_WKS = poDS.TBLData[0].ADTRL_WKS;
 			poFormData.fldADTRL_IP = poDS.TBLData[0].ADTRL_IP;

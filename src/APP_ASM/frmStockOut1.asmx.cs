@@ -50,7 +50,7 @@ namespace BelsaTra.APP_ASM
                 lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
                 loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-                loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+                loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
                 loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 
                 voFormData.fldSTOCKOUT02_RUID = modHelper.getRUID();
@@ -98,7 +98,7 @@ namespace BelsaTra.APP_ASM
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
             loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
             // -----------------------------------------------------------------------------------
 
@@ -235,7 +235,7 @@ namespace BelsaTra.APP_ASM
                 lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
                 loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-                loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+                loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
                 loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 
                 doFillDataASMStockOut01(lsCRUDMode, loCRUD01, voFormData);
@@ -285,7 +285,7 @@ namespace BelsaTra.APP_ASM
             lsCRUDMode = clsGeneral.StatusInfo.getDTA_STS_NEW();
 
             loResult.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Sucess();
+            loResult.RSLT_NO = clsMessages.msgCRUD.numCRUD_New_Success();
             loResult.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
             // -----------------------------------------------------------------------------------
 

@@ -8,7 +8,7 @@
 <body  data-root="../">
     <h1>Laporan Aset</h1>
     <p><a href="frmMain.aspx">Menu</a></p>
-    <form id="frmEntXxx" runat="server">
+    <form id="frmEntAssetReport" runat="server">
     </form>
     <p id="RSLT_MSG"></p>
     <table id="LOOKUP"></table>

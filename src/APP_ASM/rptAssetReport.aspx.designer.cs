@@ -2,6 +2,6 @@ namespace BelsaTra.APP_ASM
 {
     public partial class rptAssetReport
     {
-        protected global::System.Web.UI.HtmlControls.HtmlForm frmEntXxx;
+        protected global::System.Web.UI.HtmlControls.HtmlForm frmEntAssetReport;
     }
 }

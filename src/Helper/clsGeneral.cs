@@ -57,10 +57,10 @@ namespace BelsaTra.Helper
 
         public class AppModuleInfo
         {
-            public static string setMdleHRIS() { return ("HRIS"); }
-            public static string setMdleASMIT() { return ("ASMIT"); }
-            public static string setURLMdleHRIS() { return ("APP_HR/frmMain.aspx"); }
-            public static string setURLMdleASMIT() { return ("APP_ASM/frmMain.aspx"); }
+            public static string getMdleHRIS() { return ("HRIS"); }
+            public static string getMdleASMIT() { return ("ASMIT"); }
+            public static string getURLMdleHRIS() { return ("APP_HR/frmMain.aspx"); }
+            public static string getURLMdleASMIT() { return ("APP_ASM/frmMain.aspx"); }
         }
 
         public class LovBizActEmpInfo

@@ -4,7 +4,7 @@ namespace BelsaTra.Helper
     {
         public class msgCRUD
         {
-            public static string numCRUD_New_Sucess() { return ("0"); }
+            public static string numCRUD_New_Success() { return ("0"); }
             public static string numCRUD_New_Failed() { return ("1"); }
             public static string numCRUD_Upd_Success() { return ("0"); }
             public static string numCRUD_Del_Success() { return ("0"); }

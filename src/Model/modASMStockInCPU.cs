@@ -18,7 +18,7 @@ namespace BelsaTra.Model
 
             public struct RECData
             {
-                #region Selik
+                #region Fields
 
                 private string vsADTRL_WKS; public string ADTRL_WKS { get => vsADTRL_WKS; set => vsADTRL_WKS = value; }//20 - Workstation Name 
                 private string vsADTRL_IP; public string ADTRL_IP { get => vsADTRL_IP; set => vsADTRL_IP = value; }// 20 - Workstation IP Address 
@@ -139,7 +139,7 @@ namespace BelsaTra.Model
                         TBLData[i].RSLT_NO = "";
                         TBLData[i].RSLT_MSG = psCRUDMsgSuccess;
 
-                        #region Selik
+                        #region Parameters
 
                         MySqlCommand.Parameters.Clear();
                         clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_WKS", TBLData[i].ADTRL_WKS);
@@ -273,9 +273,9 @@ namespace BelsaTra.Model
 
         #endregion
 
-        #region SMStockInCPU DataSet
+        #region ASMStockInCPU DataSet
 
-        public class SMStockInCPUDS
+        public class ASMStockInCPUDS
         {
             private modDBUSE MyDBUse;
             private clsDBMSSQL MyConnection;
@@ -288,7 +288,7 @@ namespace BelsaTra.Model
 
             public struct RECData
             {
-                #region Selik
+                #region Fields
 
                 private string vsADTRL_WKS; public string ADTRL_WKS { get => vsADTRL_WKS; set => vsADTRL_WKS = value; }//20 - Workstation Name 
                 private string vsADTRL_IP; public string ADTRL_IP { get => vsADTRL_IP; set => vsADTRL_IP = value; }// 20 - Workstation IP Address 
@@ -432,7 +432,7 @@ namespace BelsaTra.Model
 
             }
 
-            public SMStockInCPUDS(string psSearchBy, string psKey)
+            public ASMStockInCPUDS(string psSearchBy, string psKey)
             {
                 initObjects(ref MyDBUse, ref MyConnection, ref MySqlCommand, ref TBLData);
                 doPrepareDatabaseConnection(ref MyDBUse, ref MyConnection);

@@ -92,7 +92,7 @@ namespace BelsaTra.Model
             private static void doPrepareDatabaseConnection(ref modDBUSE poMyDBUse,
                                                         ref clsDBMSSQL poMyConnection)
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 try
                 {
                     poMyConnection.DBServer = poMyDBUse.DBServer;
@@ -103,9 +103,9 @@ namespace BelsaTra.Model
                     poMyConnection.initConn();
                     poMyConnection.DBConn.Open();
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally
@@ -135,7 +135,6 @@ namespace BelsaTra.Model
                 //connection string
                 doPrepareDatabaseConnection(ref MyDBUse, ref MyConnection);
 
-                //crids
                 doClearTableData(ref TBLData);
                 doAddTableData(ref TBLData);
 
@@ -227,10 +226,10 @@ namespace BelsaTra.Model
                         }
                     }
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
                     TBLData[inum].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid();
-                    TBLData[inum].RSLT_MSG = exec_runsql.Message;
+                    TBLData[inum].RSLT_MSG = ex.Message;
                 }
                 finally
                 {
@@ -239,14 +238,14 @@ namespace BelsaTra.Model
 
             public void doCRUDNew()
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 try
                 {
                     doCRUDRun("PKG01_ASM01TRN_STOCKIN_NB_P_NEW", clsMessages.msgCRUD.msgCRUD_New_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                 }
                 finally
                 {
@@ -256,14 +255,14 @@ namespace BelsaTra.Model
 
             public void doCRUDUpd()
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 try
                 {
                     doCRUDRun("PKG01_ASM01TRN_STOCKIN_NB_P_UPD", clsMessages.msgCRUD.msgCRUD_Upd_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                 }
                 finally
                 {
@@ -273,14 +272,14 @@ namespace BelsaTra.Model
 
             public void doCRUDDel()
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 try
                 {
                     doCRUDRun("PKG01_ASM01TRN_STOCKIN_NB_P_DEL", clsMessages.msgCRUD.msgCRUD_Del_Success(), clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                 }
                 finally
                 {

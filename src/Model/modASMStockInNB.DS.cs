@@ -144,7 +144,7 @@ namespace BelsaTra.Model
             private static void doPrepareDatabaseConnection(ref modDBUSE poMyDBUse,
                                                         ref clsDBMSSQL poMyConnection)
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 try
                 {
                     poMyConnection.DBServer = poMyDBUse.DBServer;
@@ -155,9 +155,9 @@ namespace BelsaTra.Model
                     poMyConnection.initConn();
                     poMyConnection.DBConn.Open();
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally
@@ -239,7 +239,7 @@ namespace BelsaTra.Model
 
             private void setTBLData()
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 try
                 {
                     MySqlDatareader = MySqlCommand.ExecuteReader();
@@ -346,9 +346,9 @@ namespace BelsaTra.Model
                         if (MySqlDatareader["MAIN_TRN_AMNT"] != System.DBNull.Value) TBLData[inum].MAIN_TRN_AMNT = (decimal?)MySqlDatareader["MAIN_TRN_AMNT"];
                     }
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally
@@ -358,7 +358,7 @@ namespace BelsaTra.Model
 
             private void setTBLDataTable()
             {
-                String sMessageEror = "";
+                String sMessageError = "";
                 try
                 {
                     SqlDataAdapter da = new SqlDataAdapter(MySqlCommand);
@@ -366,9 +366,9 @@ namespace BelsaTra.Model
 
                     da.Fill(TBLDataTable);
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally
@@ -378,7 +378,7 @@ namespace BelsaTra.Model
 
             private void setTBLDataSet()
             {
-                String sMessageEror = "";
+                String sMessageError = "";
                 try
                 {
                     SqlDataAdapter da = new SqlDataAdapter(MySqlCommand);
@@ -386,9 +386,9 @@ namespace BelsaTra.Model
 
                     da.Fill(TBLDataSet, "MYDSTable");
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally
@@ -398,19 +398,19 @@ namespace BelsaTra.Model
 
             public string popDSByRUID(int pnDataModelType, string psRUID)
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 string vsResultFlag = clsGeneral.FlagInfo.getFlagNotValid();
-                string sSpName = "";
+                string lsSQL = "";
                 try
                 {
-                    sSpName += "select  ";
-                    sSpName += getField();
-                    sSpName += "FROM VWASM01TRN_STOCKIN_NB_INFO ";
-                    sSpName += "where ";
-                    sSpName += "RUID = @Param1";
+                    lsSQL += "select  ";
+                    lsSQL += getField();
+                    lsSQL += "FROM VWASM01TRN_STOCKIN_NB_INFO ";
+                    lsSQL += "where ";
+                    lsSQL += "RUID = @Param1";
 
                     MySqlCommand.Connection = MyConnection.DBConn;
-                    MySqlCommand.CommandText = sSpName;
+                    MySqlCommand.CommandText = lsSQL;
                     MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
 
@@ -430,9 +430,9 @@ namespace BelsaTra.Model
                     }
                     vsResultFlag = clsGeneral.FlagInfo.getFlagValid();
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally
@@ -445,19 +445,19 @@ namespace BelsaTra.Model
 
             public string popDSByMAIN_RUID(int pnDataModelType, string psRUID)
             {
-                string sMessageEror = "";
+                string sMessageError = "";
                 string vsResultFlag = clsGeneral.FlagInfo.getFlagNotValid();
-                string sSpName = "";
+                string lsSQL = "";
                 try
                 {
-                    sSpName += "select  ";
-                    sSpName += getField();
-                    sSpName += "FROM VWASM01TRN_STOCKIN_NB_INFO ";
-                    sSpName += "where ";
-                    sSpName += "MAIN_RUID = @Param1";
+                    lsSQL += "select  ";
+                    lsSQL += getField();
+                    lsSQL += "FROM VWASM01TRN_STOCKIN_NB_INFO ";
+                    lsSQL += "where ";
+                    lsSQL += "MAIN_RUID = @Param1";
 
                     MySqlCommand.Connection = MyConnection.DBConn;
-                    MySqlCommand.CommandText = sSpName;
+                    MySqlCommand.CommandText = lsSQL;
                     MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", SqlDbType.VarChar).Value = psRUID;
 
@@ -477,9 +477,9 @@ namespace BelsaTra.Model
                     }
                     vsResultFlag = clsGeneral.FlagInfo.getFlagValid();
                 }
-                catch (Exception exec_runsql)
+                catch (Exception ex)
                 {
-                    sMessageEror = exec_runsql.Message;
+                    sMessageError = ex.Message;
                     throw;
                 }
                 finally

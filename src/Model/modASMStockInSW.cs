@@ -18,14 +18,14 @@ namespace BelsaTra.Model
             SqlDataReader MySqlDatareader;
             public RECData[] TBLData;
             //-------------------------------------------------------------------------------------------------------------
-            private static void initObjects(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection, ref SqlCommand poMySqlCommand, ref RECData[] poTBLData) //chk
+            private static void initObjects(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection, ref SqlCommand poMySqlCommand, ref RECData[] poTBLData)
             {
                 poMyDBUse = new modDBUSE(1);
                 poMyConnection = new Helper.clsDBMSSQL();
                 poMySqlCommand = new SqlCommand();
                 poTBLData = new RECData[0];
             }
-            private static void doPrepareDatabaseConnection(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection) //chk
+            private static void doPrepareDatabaseConnection(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection)
             {
                 string vsError = "";
                 try
@@ -48,15 +48,15 @@ namespace BelsaTra.Model
 
                 }
             }
-            private static void doClearTableData(ref RECData[] poTBLData) //chk
+            private static void doClearTableData(ref RECData[] poTBLData)
             {
                 Array.Resize(ref poTBLData, 0);
             }
-            private static void doAddTableData(ref RECData[] poTBLData) //chk
+            private static void doAddTableData(ref RECData[] poTBLData)
             {
                 Array.Resize(ref poTBLData, poTBLData.Length + 1);
             }
-            private static void doDelTableData(ref RECData[] poTBLData) //chk
+            private static void doDelTableData(ref RECData[] poTBLData)
             {
             }
             public ASMStockInSWCRUD()
@@ -67,7 +67,7 @@ namespace BelsaTra.Model
                 doAddTableData(ref TBLData);
             }
             //-------------------------------------------------------------------------------------------------------------
-            public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType) //chk
+            public void doCRUDRun(string psSPName, string psCRUDMsgSuccess, string psActionType)
             {
                 int vnIdx = 0;
                 try
@@ -132,14 +132,14 @@ namespace BelsaTra.Model
             }
             public void doCRUDNew()
             {
-                string vbErr = "";
+                string vsErr = "";
                 try
                 {
                     doCRUDRun("PKG01_ASM01TRN_STOCKIN_SW_P_NEW", Helper.clsMessages.msgCRUD.msgCRUD_New_Success(), Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception ex)
                 {
-                    vbErr = ex.Message;
+                    vsErr = ex.Message;
                 }
                 finally
                 {
@@ -148,14 +148,14 @@ namespace BelsaTra.Model
             }
             public void doCRUDUpd()
             {
-                string vbErr = "";
+                string vsErr = "";
                 try
                 {
                     doCRUDRun("PKG01_ASM01TRN_STOCKIN_SW_P_UPD", Helper.clsMessages.msgCRUD.msgCRUD_Upd_Success(), Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception ex)
                 {
-                    vbErr = ex.Message;
+                    vsErr = ex.Message;
                 }
                 finally
                 {
@@ -164,14 +164,14 @@ namespace BelsaTra.Model
             }
             public void doCRUDDel()
             {
-                string vbErr = "";
+                string vsErr = "";
                 try
                 {
                     doCRUDRun("PKG01_ASM01TRN_STOCKIN_SW_P_DEL", Helper.clsMessages.msgCRUD.msgCRUD_Del_Success(), Helper.clsGeneral.TypeInfo.getTypeCRUDNew());
                 }
                 catch (Exception ex)
                 {
-                    vbErr = ex.Message;
+                    vsErr = ex.Message;
                 }
                 finally
                 {
@@ -180,18 +180,18 @@ namespace BelsaTra.Model
             }
             public string IsCRUDExistByID(string psID)
             {
-                string vbErr = "";
+                string vsErr = "";
                 string vsResult = Helper.clsGeneral.FlagInfo.getFlagNotValid();
-                string sb = "";
+                string lsSQL = "";
                 try
                 {
-                    sb += "select RUID ";
-                    sb += "FROM ASM01TRN_STOCKIN_SW ";
-                    sb += "where ";
-                    sb += "RUID = @Param1";
+                    lsSQL += "select RUID ";
+                    lsSQL += "FROM ASM01TRN_STOCKIN_SW ";
+                    lsSQL += "where ";
+                    lsSQL += "RUID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
                     MySqlCommand.CommandType = CommandType.Text;
-                    MySqlCommand.CommandText = sb;
+                    MySqlCommand.CommandText = lsSQL;
                     MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psID;
                     MySqlDatareader = MySqlCommand.ExecuteReader();
@@ -199,7 +199,7 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    vbErr = ex.Message;
+                    vsErr = ex.Message;
                     throw;
                 }
                 finally
@@ -283,14 +283,14 @@ namespace BelsaTra.Model
             public DataTable TBLDataTable;
             public DataSet TBLDataSet;
             //-------------------------------------------------------------------------------------------------------------
-            private static void initObjects(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection, ref SqlCommand poMySqlCommand, ref RECData[] poTBLData) //chk
+            private static void initObjects(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection, ref SqlCommand poMySqlCommand, ref RECData[] poTBLData)
             {
                 poMyDBUse = new modDBUSE(1);
                 poMyConnection = new Helper.clsDBMSSQL();
                 poMySqlCommand = new SqlCommand();
                 poTBLData = new RECData[0];
             }
-            private static void doPrepareDatabaseConnection(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection) //chk
+            private static void doPrepareDatabaseConnection(ref modDBUSE poMyDBUse, ref Helper.clsDBMSSQL poMyConnection)
             {
                 string vsError = "";
                 try
@@ -313,15 +313,15 @@ namespace BelsaTra.Model
 
                 }
             }
-            private static void doClearTableData(ref RECData[] poTBLData) //chk
+            private static void doClearTableData(ref RECData[] poTBLData)
             {
                 Array.Resize(ref poTBLData, 0);
             }
-            private static void doAddTableData(ref RECData[] poTBLData) //chk
+            private static void doAddTableData(ref RECData[] poTBLData)
             {
                 Array.Resize(ref poTBLData, poTBLData.Length + 1);
             }
-            private static void doDelTableData(ref RECData[] poTBLData) //chk
+            private static void doDelTableData(ref RECData[] poTBLData)
             {
             }
             public ASMStockInSWDS(string psSearchBy, string psKey)
@@ -341,23 +341,23 @@ namespace BelsaTra.Model
             }
             private string getField()
             {
-                string sb = "";
-                sb += "ADTRL_WKS, ADTRL_IP, ADTRL_USR, ADTRL_PRG, ADTRL_DT, RSEQNO, RUID, DTA_STS, ";
-                sb += "TRIN_RUID, VERSION, SUBSCRIPTION_SN, SUBSCRIPTION_VER, REQUEST_CODE, PRODUCT_ID, ACTIVATION_CODE, ";
-                sb += "LICENSE_START_DT, LICENSE_END_DT, ADTRL_USR_UPD, ADTRL_DT_UPD, ";
-                sb += "MAIN_RSEQNO, MAIN_RUID, ";
-                sb += "MAIN_PROD_CTGRY, MAIN_PROD_CTGRY_NM, ";
-                sb += "MAIN_PROD_SUBCTGRY, MAIN_PROD_SUBCTGRY_NM, ";
-                sb += "MAIN_PROD_TYP, MAIN_PROD_TYP_NM, ";
-                sb += "MAIN_PROD_SUBTYP1, MAIN_PROD_SUBTYP2, MAIN_PROD_SUBTYP3, ";
-                sb += "MAIN_PROD_SUBTYP4, MAIN_PROD_SUBTYP5, ";
-                sb += "MAIN_PROD_ITMNO, ";
-                sb += "MAIN_PBLSHR_RUID, MAIN_PBLSHR_NM, ";
-                sb += "MAIN_BIZ_PNR_RUID, MAIN_BIZ_PNR_NM, ";
-                sb += "MAIN_PO_NO, MAIN_WO_NO, ";
-                sb += "MAIN_TRN_DT, MAIN_TRN_NO, MAIN_TRN_QTY, MAIN_TRN_PRICE, MAIN_TRN_AMNT, ";
-                sb += "PROD_NM ";
-                return sb;
+                string lsSQL = "";
+                lsSQL += "ADTRL_WKS, ADTRL_IP, ADTRL_USR, ADTRL_PRG, ADTRL_DT, RSEQNO, RUID, DTA_STS, ";
+                lsSQL += "TRIN_RUID, VERSION, SUBSCRIPTION_SN, SUBSCRIPTION_VER, REQUEST_CODE, PRODUCT_ID, ACTIVATION_CODE, ";
+                lsSQL += "LICENSE_START_DT, LICENSE_END_DT, ADTRL_USR_UPD, ADTRL_DT_UPD, ";
+                lsSQL += "MAIN_RSEQNO, MAIN_RUID, ";
+                lsSQL += "MAIN_PROD_CTGRY, MAIN_PROD_CTGRY_NM, ";
+                lsSQL += "MAIN_PROD_SUBCTGRY, MAIN_PROD_SUBCTGRY_NM, ";
+                lsSQL += "MAIN_PROD_TYP, MAIN_PROD_TYP_NM, ";
+                lsSQL += "MAIN_PROD_SUBTYP1, MAIN_PROD_SUBTYP2, MAIN_PROD_SUBTYP3, ";
+                lsSQL += "MAIN_PROD_SUBTYP4, MAIN_PROD_SUBTYP5, ";
+                lsSQL += "MAIN_PROD_ITMNO, ";
+                lsSQL += "MAIN_PBLSHR_RUID, MAIN_PBLSHR_NM, ";
+                lsSQL += "MAIN_BIZ_PNR_RUID, MAIN_BIZ_PNR_NM, ";
+                lsSQL += "MAIN_PO_NO, MAIN_WO_NO, ";
+                lsSQL += "MAIN_TRN_DT, MAIN_TRN_NO, MAIN_TRN_QTY, MAIN_TRN_PRICE, MAIN_TRN_AMNT, ";
+                lsSQL += "PROD_NM ";
+                return lsSQL;
             }
             private void setTBLData()
             {
@@ -469,18 +469,18 @@ namespace BelsaTra.Model
             //-------------------------------------------------------------------------------------------------------------
             public string popDSByRUID(int pnDataModelType, string psRUID)
             {
-                string vbErr = "";
+                string vsErr = "";
                 string vsResult = Helper.clsGeneral.FlagInfo.getFlagNotValid();
-                string sb = "";
+                string lsSQL = "";
                 try
                 {
-                    sb += "select  ";
-                    sb += getField();
-                    sb += "FROM VWASM01TRN_STOCKIN_SW_INFO ";
-                    sb += "where ";
-                    sb += "RUID = @Param1";
+                    lsSQL += "select  ";
+                    lsSQL += getField();
+                    lsSQL += "FROM VWASM01TRN_STOCKIN_SW_INFO ";
+                    lsSQL += "where ";
+                    lsSQL += "RUID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
-                    MySqlCommand.CommandText = sb;
+                    MySqlCommand.CommandText = lsSQL;
                     MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
                     if (pnDataModelType == Helper.clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR())
@@ -498,7 +498,7 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    vbErr = ex.Message;
+                    vsErr = ex.Message;
                     throw;
                 }
                 finally
@@ -511,18 +511,18 @@ namespace BelsaTra.Model
             }
             public string popDSByMAIN_RUID(int pnDataModelType, string psRUID)
             {
-                string vbErr = "";
+                string vsErr = "";
                 string vsResult = Helper.clsGeneral.FlagInfo.getFlagNotValid();
-                string sb = "";
+                string lsSQL = "";
                 try
                 {
-                    sb += "select  ";
-                    sb += getField();
-                    sb += "FROM VWASM01TRN_STOCKIN_SW_INFO ";
-                    sb += "where ";
-                    sb += "TRIN_RUID = @Param1";
+                    lsSQL += "select  ";
+                    lsSQL += getField();
+                    lsSQL += "FROM VWASM01TRN_STOCKIN_SW_INFO ";
+                    lsSQL += "where ";
+                    lsSQL += "TRIN_RUID = @Param1";
                     MySqlCommand.Connection = MyConnection.DBConn;
-                    MySqlCommand.CommandText = sb;
+                    MySqlCommand.CommandText = lsSQL;
                     MySqlCommand.Parameters.Clear();
                     MySqlCommand.Parameters.Add("@Param1", System.Data.SqlDbType.VarChar).Value = psRUID;
                     if (pnDataModelType == Helper.clsGeneral.DATA_MODEL_TYPE.getNUMDataModelARR())
@@ -540,7 +540,7 @@ namespace BelsaTra.Model
                 }
                 catch (Exception ex)
                 {
-                    vbErr = ex.Message;
+                    vsErr = ex.Message;
                     throw;
                 }
                 finally

@@ -567,7 +567,7 @@ namespace BelsaTra.Model
           }
           else
           {
-            popDSByForaignRUID(psSearchBy, psKey);
+            popDSByForeignRUID(psSearchBy, psKey);
           }          
         }
       }
@@ -714,7 +714,7 @@ namespace BelsaTra.Model
         return sResult;
       }
 
-      public string popDSByForaignRUID(string psFieldName, string psRUID)
+      public string popDSByForeignRUID(string psFieldName, string psRUID)
       {
         string sMessage = "";
         string sResult = BelsaTra.Helper.clsGeneral.FlagInfo.getFlagNotValid();

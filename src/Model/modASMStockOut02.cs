@@ -184,56 +184,56 @@ namespace BelsaTra.Model
                                   string psCRUDMsgSuccess,
                                   string psActionType)
             {
-                int vsCounter = 0;
+                int vnCounter = 0;
                 try
                 {
                     MySqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
                     MySqlCommand.CommandText = psSPName;
 
                     {
-                        for (vsCounter = 0; vsCounter < TBLData.Length; vsCounter++)
+                        for (vnCounter = 0; vnCounter < TBLData.Length; vnCounter++)
                         {
                             //Proses validasi data oleh sistem 
 
-                            TBLData[vsCounter].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
-                            TBLData[vsCounter].RSLT_NO = "";
-                            TBLData[vsCounter].RSLT_MSG = psCRUDMsgSuccess;
+                            TBLData[vnCounter].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
+                            TBLData[vnCounter].RSLT_NO = "";
+                            TBLData[vnCounter].RSLT_MSG = psCRUDMsgSuccess;
 
                             MySqlCommand.Parameters.Clear();
                             //Isi parameter untuk SP New, Upd, Del 
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_WKS", TBLData[vsCounter].ADTRL_WKS);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_IP", TBLData[vsCounter].ADTRL_IP);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_USR", TBLData[vsCounter].ADTRL_USR);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_PRG", TBLData[vsCounter].ADTRL_PRG);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.DateTime, "@PD_ADTRL_DT", TBLData[vsCounter].ADTRL_DT);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.Int, "@PN_RSEQNO", TBLData[vsCounter].RSEQNO);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RUID", TBLData[vsCounter].RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_DTA_STS", TBLData[vsCounter].DTA_STS);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_BP_STS", TBLData[vsCounter].BP_STS);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_WKS", TBLData[vnCounter].ADTRL_WKS);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_IP", TBLData[vnCounter].ADTRL_IP);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_USR", TBLData[vnCounter].ADTRL_USR);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADTRL_PRG", TBLData[vnCounter].ADTRL_PRG);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.DateTime, "@PD_ADTRL_DT", TBLData[vnCounter].ADTRL_DT);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.Int, "@PN_RSEQNO", TBLData[vnCounter].RSEQNO);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RUID", TBLData[vnCounter].RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_DTA_STS", TBLData[vnCounter].DTA_STS);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_BP_STS", TBLData[vnCounter].BP_STS);
 
 
                             /*---------------Data variable-----------------------------*/
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_STOCKIN_RUID", TBLData[vsCounter].STOCKIN_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_STOCKOUT02_RUID", TBLData[vsCounter].STOCKOUT02_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ASST_TAG_ID", TBLData[vsCounter].ASST_TAG_ID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ASST_STS_RUID", TBLData[vsCounter].ASST_STS_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ASST_ACT_RUID", TBLData[vsCounter].ASST_ACT_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_DEPT_RUID", TBLData[vsCounter].DEPT_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RSRC_USER_RUID", TBLData[vsCounter].RSRC_USER_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RSRC_CTR_PRTY_RUID", TBLData[vsCounter].RSRC_CTR_PRTY_RUID);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.DateTime, "@PD_TRN_DT", TBLData[vsCounter].TRN_DT);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_DOC_REFF_NO", TBLData[vsCounter].DOC_REFF_NO);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_NOTE", TBLData[vsCounter].ADD_NOTE);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK1", TBLData[vsCounter].RMK1);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK2", TBLData[vsCounter].RMK2);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK3", TBLData[vsCounter].RMK3);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK4", TBLData[vsCounter].RMK4);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK5", TBLData[vsCounter].RMK5);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD1", TBLData[vsCounter].ADD_FLD1);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD2", TBLData[vsCounter].ADD_FLD2);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD3", TBLData[vsCounter].ADD_FLD3);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD4", TBLData[vsCounter].ADD_FLD4);
-                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD5", TBLData[vsCounter].ADD_FLD5);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_STOCKIN_RUID", TBLData[vnCounter].STOCKIN_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_STOCKOUT02_RUID", TBLData[vnCounter].STOCKOUT02_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ASST_TAG_ID", TBLData[vnCounter].ASST_TAG_ID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ASST_STS_RUID", TBLData[vnCounter].ASST_STS_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ASST_ACT_RUID", TBLData[vnCounter].ASST_ACT_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_DEPT_RUID", TBLData[vnCounter].DEPT_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RSRC_USER_RUID", TBLData[vnCounter].RSRC_USER_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RSRC_CTR_PRTY_RUID", TBLData[vnCounter].RSRC_CTR_PRTY_RUID);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.DateTime, "@PD_TRN_DT", TBLData[vnCounter].TRN_DT);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_DOC_REFF_NO", TBLData[vnCounter].DOC_REFF_NO);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_NOTE", TBLData[vnCounter].ADD_NOTE);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK1", TBLData[vnCounter].RMK1);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK2", TBLData[vnCounter].RMK2);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK3", TBLData[vnCounter].RMK3);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK4", TBLData[vnCounter].RMK4);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_RMK5", TBLData[vnCounter].RMK5);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD1", TBLData[vnCounter].ADD_FLD1);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD2", TBLData[vnCounter].ADD_FLD2);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD3", TBLData[vnCounter].ADD_FLD3);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD4", TBLData[vnCounter].ADD_FLD4);
+                            clsDBMSSQL.cmdAddParam(MySqlCommand, System.Data.SqlDbType.VarChar, "@PS_ADD_FLD5", TBLData[vnCounter].ADD_FLD5);
 
                             //Output parameter 
                             MySqlCommand.Parameters.Add("@psIS_SUCCESS", SqlDbType.VarChar, 4000).Direction = ParameterDirection.Output;
@@ -247,15 +247,15 @@ namespace BelsaTra.Model
                             {
                                 if (MySqlCommand.Parameters["@psIS_SUCCESS"].Value.Equals(clsGeneral.FlagInfo.getFlagNotValid()))
                                 {
-                                    if (MySqlCommand.Parameters["@psIS_SUCCESS"].Value != System.DBNull.Value) TBLData[vsCounter].IS_VALID = (string)MySqlCommand.Parameters["@psIS_SUCCESS"].Value;
-                                    if (MySqlCommand.Parameters["@psRESULT_ID"].Value != System.DBNull.Value) TBLData[vsCounter].RSLT_NO = (string)MySqlCommand.Parameters["@psRESULT_ID"].Value;
-                                    if (MySqlCommand.Parameters["@psRESULT_MSG"].Value != System.DBNull.Value) TBLData[vsCounter].RSLT_MSG = (string)MySqlCommand.Parameters["@psRESULT_MSG"].Value;
+                                    if (MySqlCommand.Parameters["@psIS_SUCCESS"].Value != System.DBNull.Value) TBLData[vnCounter].IS_VALID = (string)MySqlCommand.Parameters["@psIS_SUCCESS"].Value;
+                                    if (MySqlCommand.Parameters["@psRESULT_ID"].Value != System.DBNull.Value) TBLData[vnCounter].RSLT_NO = (string)MySqlCommand.Parameters["@psRESULT_ID"].Value;
+                                    if (MySqlCommand.Parameters["@psRESULT_MSG"].Value != System.DBNull.Value) TBLData[vnCounter].RSLT_MSG = (string)MySqlCommand.Parameters["@psRESULT_MSG"].Value;
                                 }
                             }
                         }
                     }
                 }
-                catch (Exception ex) { TBLData[vsCounter].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid(); TBLData[vsCounter].RSLT_MSG = ex.Message; }
+                catch (Exception ex) { TBLData[vnCounter].IS_VALID = clsGeneral.FlagInfo.getFlagNotValid(); TBLData[vnCounter].RSLT_MSG = ex.Message; }
                 finally { }
             }
 
@@ -325,7 +325,7 @@ namespace BelsaTra.Model
                 doPrepareDatabaseConnection(ref MyDBUse, ref MyConnection);
                 if (psSearchBy.Trim().ToUpper() == "RUID") popDSByRUID(psKey);
                 else if (psSearchBy.Trim().ToUpper() == "ID") popDSByID(psKey);
-                else popDSByForaignRUID(psSearchBy, psKey);
+                else popDSByForeignRUID(psSearchBy, psKey);
             }
 
             public string popDSByRUID(string psRUID)
@@ -472,7 +472,7 @@ namespace BelsaTra.Model
 
 
 
-            public string popDSByForaignRUID(string psFieldName, string psRUID)
+            public string popDSByForeignRUID(string psFieldName, string psRUID)
             {
                 string vsMessages = "";
                 string vsReturn = clsGeneral.FlagInfo.getFlagNotValid();

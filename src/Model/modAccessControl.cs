@@ -188,7 +188,7 @@ namespace BelsaTra.Model
             {
                 // IsValid
                 string vsReturn = "";
-                string vsValid2 = clsGeneral.FlagInfo.getFlagNotValid();
+                string vsValid = clsGeneral.FlagInfo.getFlagNotValid();
                 string vsSQL = "";
                 try
                 {
@@ -204,7 +204,7 @@ namespace BelsaTra.Model
                     MySqlDatareader = MySqlCommand.ExecuteReader();
                     if (MySqlDatareader.Read())
                     {
-                        vsValid2 = clsGeneral.FlagInfo.getFlagValid();
+                        vsValid = clsGeneral.FlagInfo.getFlagValid();
                     }
                 }
                 catch (Exception ex)
@@ -213,7 +213,7 @@ namespace BelsaTra.Model
                     throw;
                 }
                 MySqlDatareader.Close();
-                return vsValid2;
+                return vsValid;
             }
             #endregion
 

@@ -12,7 +12,7 @@ namespace BelsaTra.Tests
         [InlineData("APP_ASM/frmStockInSW1.aspx", "id=\"frmEntStockIn\"", "id=\"fldLICENSE_END_DT\"")]
         [InlineData("APP_ASM/frmStockOut.aspx", "id=\"frmEntStockOut\"", "id=\"fldASST_TAG_ID\"")]
         [InlineData("APP_ASM/frmStockInMON.aspx", "frmMain.aspx", "Js/frmCommon.js")]
-        [InlineData("APP_ASM/rptAssetReport.aspx", "id=\"frmEntXxx\"", "Js/frmCommon.js")]
+        [InlineData("APP_ASM/rptAssetReport.aspx", "id=\"frmEntAssetReport\"", "Js/frmCommon.js")]
         public void PageOpensWithItsFormAndInputs(string psPage, string psPart1, string psPart2)
         {
             string lsHtml = new SiteClient().LoginASMIT().Get(psPage);
