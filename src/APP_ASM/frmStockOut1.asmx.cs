@@ -196,7 +196,7 @@ namespace BelsaTra.APP_ASM
             loResult.RSLT_NO = clsMessages.msgDS.numDS_Success();
             loResult.RSLT_MSG = clsMessages.msgDS.msgDS_Success();
 
-            ASMStockOutDS loDS = new ASMStockOutDS("RUID", psRUID);
+            ASMStockOutDS loDS = new ASMStockOutDS(clsGeneral.SEARCH_METHOD.getSM_RUID(), psRUID);
 
             doFillFormDataWithASMStockOut01(loResult, loDS);
 

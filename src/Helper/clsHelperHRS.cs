@@ -6,46 +6,26 @@
 			 {
 				 public static string getPACPT_SCLE_TYPE_SKILL()
 				 {
-					 string lsScleType;
-
-					 lsScleType = "SKILL";
-
-					 return lsScleType;
+					 return "SKILL";
 				 }
 				 public static string getPACPT_SCLE_TYPE_SCORE()
 				 {
-					 string lsScleType;
-
-					 lsScleType = "SCORE";
-
-					 return lsScleType;
+					 return "SCORE";
 				 }
 			 }
 			 public class PACPT_SCLE_SUBTYPE
 			 {
 				 public static string getPACPT_SCLE_SUBTYPE_CPY()
 				 {
-					 string lsScleSubType;
-
-					 lsScleSubType = "CPY";
-
-					 return lsScleSubType;
+					 return "CPY";
 				 }
 				 public static string getPACPT_SCLE_SUBTYPE_KPI()
 				 {
-					 string lsScleSubType;
-
-					 lsScleSubType = "KPI";
-
-					 return lsScleSubType;
+					 return "KPI";
 				 }
 				 public static string getPACPT_SCLE_SUBTYPE_FNL()
 				 {
-					 string lsScleSubType;
-
-					 lsScleSubType = "FNL";
-
-					 return lsScleSubType;
+					 return "FNL";
 				 }
 
 			 }
@@ -55,15 +35,11 @@
 			 {
 				 public static string getWGH_TYPE_CPY()
 				 {
-					 string lsWghType;
-					 lsWghType = "2013_HRIS_WGH_CPY";
-					 return lsWghType;
+					 return "2013_HRIS_WGH_CPY";
 				 }
 				 public static string getWGH_TYPE_FNL()
 				 {
-					 string lsWghType;
-					 lsWghType = "2013_HRIS_WGH_FINAL";
-					 return lsWghType;
+					 return "2013_HRIS_WGH_FINAL";
 				 }
 			 }
 
@@ -71,27 +47,15 @@
 			 {
 				 public static string getACT_TYPE_BIZ()
 				 {
-					 string lsActiif;
-
-					 lsActiif = "BIZ_ACT";
-
-					 return lsActiif;
+					 return "BIZ_ACT";
 				 }
 				 public static string getACT_TYPE_USR()
 				 {
-					 string lsActiif;
-
-					 lsActiif = "USR_ACT";
-
-					 return lsActiif;
+					 return "USR_ACT";
 				 }
 				 public static string getACT_TYPE_ADM()
 				 {
-					 string lsActiif;
-
-					 lsActiif = "ADM_ACT";
-
-					 return lsActiif;
+					 return "ADM_ACT";
 				 }
 			 }
 
@@ -99,96 +63,66 @@
 			 {
 				 public static string getHRIS_BIZACT_ASSM_ENT()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_ASSM_ENT";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_ASSM_ENT";
 				 }
 				 public static string getHRIS_BIZACT_ASSM_SUBMIT()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_ASSM_SUBMIT";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_ASSM_SUBMIT";
 				 }
 				 public static string getHRIS_BIZACT_ASSM_RECALL()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_ASSM_RECALL";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_ASSM_RECALL";
 				 }
 				 public static string getHRIS_BIZACT_EVL_ENT()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_EVL_ENT";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_EVL_ENT";
 				 }
 				 public static string getHRIS_BIZACT_EVL_CONFIRM()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_EVL_CONFIRM";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_EVL_CONFIRM";
 				 }
 				 public static string getHRIS_BIZACT_EVL_RECALL()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_EVL_RECALL";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_EVL_RECALL";
 				 }
 				 public static string getHRIS_BIZACT_APV_ENT()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_APV_ENT";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_APV_ENT";
 				 }
 				 public static string getHRIS_BIZACT_APV_CONFIRM()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_APV_CONFIRM";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_APV_CONFIRM";
 				 }
 				 public static string getHRIS_BIZACT_APV_RECALL()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_BIZACT_APV_RECALL";
-					 return lsResienceType;
+					 return "2013_HRIS_BIZACT_APV_RECALL";
 				 }
 			 }
 			 public class BIZ_ACT_STS_INFO
 			 {
 				 public static string getHRIS_PASTS_ASSM_SUBMIT()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_PASTS_ASSM_SUBMIT";
-					 return lsResienceType;
+					 return "2013_HRIS_PASTS_ASSM_SUBMIT";
 				 }
 				 public static string getHRIS_PASTS_ASSM_RECALL()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_PASTS_ASSM_RECALL";
-					 return lsResienceType;
+					 return "2013_HRIS_PASTS_ASSM_RECALL";
 				 }
 				 public static string getHRIS_PASTS_EVL_CONFIRM()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_PASTS_EVL_CONFIRM";
-					 return lsResienceType;
+					 return "2013_HRIS_PASTS_EVL_CONFIRM";
 				 }
 				 public static string getHRIS_PASTS_EVL_RECALL()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_PASTS_EVL_RECALL";
-					 return lsResienceType;
+					 return "2013_HRIS_PASTS_EVL_RECALL";
 				 }
 				 public static string getHRIS_PASTS_APV_CONFIRM()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_PASTS_APV_CONFIRM";
-					 return lsResienceType;
+					 return "2013_HRIS_PASTS_APV_CONFIRM";
 				 }
 				 public static string getHRIS_PASTS_APV_RECALL()
 				 {
-					 string lsResienceType;
-					 lsResienceType = "2013_HRIS_PASTS_APV_RECALL";
-					 return lsResienceType;
+					 return "2013_HRIS_PASTS_APV_RECALL";
 				 }
 			 }
 		 }

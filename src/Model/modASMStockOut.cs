@@ -555,7 +555,7 @@ namespace BelsaTra.Model
       {
         modASMStockOut.initObjects(ref MyDBUse, ref MyConnection, ref MySqlCommand, ref TBLData);
         modASMStockOut.doPrepareDatabaseConnection(ref MyDBUse, ref MyConnection);        
-        if (psSearchBy.Trim().ToUpper() == "RUID")
+        if (psSearchBy.Trim().ToUpper() == BelsaTra.Helper.clsGeneral.SEARCH_METHOD.getSM_RUID())
         {
           popDSByRUID(psKey);
         }

@@ -323,7 +323,7 @@ namespace BelsaTra.Model
             {
                 initObjects(ref MyDBUse, ref MyConnection, ref MySqlCommand, ref TBLData);
                 doPrepareDatabaseConnection(ref MyDBUse, ref MyConnection);
-                if (psSearchBy.Trim().ToUpper() == "RUID") popDSByRUID(psKey);
+                if (psSearchBy.Trim().ToUpper() == clsGeneral.SEARCH_METHOD.getSM_RUID()) popDSByRUID(psKey);
                 else if (psSearchBy.Trim().ToUpper() == "ID") popDSByID(psKey);
                 else popDSByForeignRUID(psSearchBy, psKey);
             }

@@ -125,7 +125,6 @@ namespace BelsaTra.Model
                                 }
                                 else
                                 {
-                                    sParam = poaoColumns[c].CONFIG_FIELD_NAME;
                                     if (poaoColumns[c].CONFIG_AS_DATATYPE != null)
                                     {
                                         if (poaoColumns[c].CONFIG_AS_DATATYPE == "DATE")
@@ -304,8 +303,7 @@ namespace BelsaTra.Model
                 {
                     for (int c = 0; c < nColLength; c++)
                     {
-                        clsXML.clsLookUp.COLUMN_CONFIG oTestCol = poaoColumns[c];
-                        if (oTestCol.CONFIG_IS_SEARCHKEY == clsGeneral.FlagInfo.getFlagValid())
+                        if (poaoColumns[c].CONFIG_IS_SEARCHKEY == clsGeneral.FlagInfo.getFlagValid())
                         {
                             nRetCount += 1;
                         }

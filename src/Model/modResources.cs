@@ -824,7 +824,7 @@ namespace BelsaTra.Model
 
                 doClearTableData(ref TBLData);
 
-                if (psSearchBy.Trim().ToUpper() == "RUID")
+                if (psSearchBy.Trim().ToUpper() == clsGeneral.SEARCH_METHOD.getSM_RUID())
                 {
                     popDSByRUID(psKey);
                 }
@@ -863,7 +863,7 @@ namespace BelsaTra.Model
                     lsSQL += "ADDR1_DMCL, ADDR2_DMCL, ADDR3_DMCL, ADDR4_DMCL, ADDR5_DMCL, ";
                     lsSQL += "POB_NM ";
 
-                    lsSQL += "FROM " + "VWMST01RSRC_CSTM_EMP ";
+                    lsSQL += "FROM VWMST01RSRC_CSTM_EMP ";
 
                     lsSQL += "where ";
                     lsSQL += "RUID = @Param1";
@@ -1048,7 +1048,7 @@ namespace BelsaTra.Model
                     lsSQL += "ADDR1_DMCL, ADDR2_DMCL, ADDR3_DMCL, ADDR4_DMCL, ADDR5_DMCL, ";
                     lsSQL += "POB_NM ";
 
-                    lsSQL += "FROM " + "VWMST01RSRC_CSTM_EMP ";
+                    lsSQL += "FROM VWMST01RSRC_CSTM_EMP ";
 
                     lsSQL += "where ";
                     lsSQL += "RES_ID = @Param1";

@@ -275,7 +275,7 @@ namespace BelsaTra.Model
 
                     for (j = 0; j < TBLData.Length; ++j)
                     {
-                        TBLData[j].IS_VALID = clsGeneral.FlagInfo.getFlagValid(); ;
+                        TBLData[j].IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                         TBLData[j].RSLT_NO = "";
                         TBLData[j].RSLT_MSG = clsMessages.msgCRUD.msgCRUD_New_Success();
 

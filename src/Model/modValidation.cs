@@ -83,7 +83,7 @@ namespace BelsaTra.Model
 
                                 if (TBLData[i].MainRUIDValue != TBLData[i].ResultRUIDValue)
                                 {
-                                    TBLData[i].isExist = "Y";
+                                    TBLData[i].isExist = clsGeneral.FlagInfo.getFlagValid();
                                     TBLData[i].FieldMessage = oCON.CONFIG_MSG_LANG_ID;
                                 }
                             }
