@@ -55,7 +55,7 @@ namespace BelsaTra
             vrecUserLogin.RSLT_MSG = "";
             vrecUserLogin.RSLT_URL = "";
 
-            modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID);
+            modAccessControl.LoginInfo voLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID);
 
             string sUserInput;
             string sUserPswd;
@@ -67,14 +67,14 @@ namespace BelsaTra
             string sUserPswdDB = "";
             string sUserRuid = "";
 
-            if (vreLoginInfo.TBLData.Length > 0)
+            if (voLoginInfo.TBLData.Length > 0)
             {
-                sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
-                sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
-                sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
+                sUserInputDB = voLoginInfo.TBLData[0].USR_ID.ToString();
+                sUserPswdDB = clsObf.randomDecrypt(voLoginInfo.TBLData[0].USR_PSWD);
+                sUserRuid = voLoginInfo.TBLData[0].RUID.ToString();
             }
 
-            if ((vreLoginInfo.TBLData.Length > 0) && (sUserInput == sUserInputDB) && (sUserPswd == sUserPswdDB))
+            if ((voLoginInfo.TBLData.Length > 0) && (sUserInput == sUserInputDB) && (sUserPswd == sUserPswdDB))
             {
                 vrecUserLogin.IS_VALID = clsGeneral.FlagInfo.getFlagValid();
                 clsGeneral.ClientSystemInfo.setLoggedInUserID(sUserInput);
@@ -124,13 +124,13 @@ namespace BelsaTra
                 sUserInput = voFormData.USR_ID;
                 sUserPswd = voFormData.USR_PSWD;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID);
-                if (vreLoginInfo.TBLData.Length > 0)
+                modAccessControl.LoginInfo voLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID);
+                if (voLoginInfo.TBLData.Length > 0)
                 {
-                    sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
-                    sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
-                    sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
-                    sUserRESruid = vreLoginInfo.TBLData[0].RES_RUID.ToString();
+                    sUserRuid = voLoginInfo.TBLData[0].RUID.ToString();
+                    sUserInputDB = voLoginInfo.TBLData[0].USR_ID.ToString();
+                    sUserPswdDB = clsObf.randomDecrypt(voLoginInfo.TBLData[0].USR_PSWD);
+                    sUserRESruid = voLoginInfo.TBLData[0].RES_RUID.ToString();
                 }
 
                 if (sUserInput == "") { sUserInput = "x"; sUserInputDB = "y"; }
@@ -154,8 +154,8 @@ namespace BelsaTra
 
                     //check user mdle rights
 
-                    modAccessControl.LoginInfo vreLoginInfo01 = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleHRIS());
-                    if (vreLoginInfo01.TBLData.Length > 0)
+                    modAccessControl.LoginInfo voLoginInfoMdle = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleHRIS());
+                    if (voLoginInfoMdle.TBLData.Length > 0)
                     {
                         bflagMdle = true;
                     }
@@ -222,12 +222,12 @@ namespace BelsaTra
                 sUserInput = voFormData.USR_ID;
                 sUserPswd = voFormData.USR_PSWD;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleASMIT());
-                if (vreLoginInfo.TBLData.Length > 0)
+                modAccessControl.LoginInfo voLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleASMIT());
+                if (voLoginInfo.TBLData.Length > 0)
                 {
-                    sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
-                    sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
-                    sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
+                    sUserRuid = voLoginInfo.TBLData[0].RUID.ToString();
+                    sUserInputDB = voLoginInfo.TBLData[0].USR_ID.ToString();
+                    sUserPswdDB = clsObf.randomDecrypt(voLoginInfo.TBLData[0].USR_PSWD);
                 }
 
                 if (sUserInput == "") { sUserInput = "x"; sUserInputDB = "y"; }
@@ -301,12 +301,12 @@ namespace BelsaTra
                 sUserPswdNew1 = voFormData.USR_PSWD_NEW1;
                 sUserPswdNew2 = voFormData.USR_PSWD_NEW2;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleHRIS());
-                if (vreLoginInfo.TBLData.Length > 0)
+                modAccessControl.LoginInfo voLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleHRIS());
+                if (voLoginInfo.TBLData.Length > 0)
                 {
-                    sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
-                    sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
-                    sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
+                    sUserRuid = voLoginInfo.TBLData[0].RUID.ToString();
+                    sUserInputDB = voLoginInfo.TBLData[0].USR_ID.ToString();
+                    sUserPswdDB = clsObf.randomDecrypt(voLoginInfo.TBLData[0].USR_PSWD);
                 }
 
                 if (sUserInput == "") { sUserInput = "x"; sUserInputDB = "y"; }
@@ -319,7 +319,7 @@ namespace BelsaTra
                     vrecChangePassword.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Upd_Success();
 
                     modAccessControl.ACUserAccessCRUD voModelCRUD = new modAccessControl.ACUserAccessCRUD();
-                    doFillDataACUserAccess01(sDTA_STS, voModelCRUD, vreLoginInfo);
+                    doFillDataACUserAccess01(sDTA_STS, voModelCRUD, voLoginInfo);
 
                     voModelCRUD.TBLData[0].USR_PSWD = clsObf.randomEncrypt(sUserPswdNew1);
                     voModelCRUD.doCRUDUpd();
@@ -390,12 +390,12 @@ namespace BelsaTra
                 sUserPswdNew1 = voFormData.USR_PSWD_NEW1;
                 sUserPswdNew2 = voFormData.USR_PSWD_NEW2;
 
-                modAccessControl.LoginInfo vreLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleASMIT());
-                if (vreLoginInfo.TBLData.Length > 0)
+                modAccessControl.LoginInfo voLoginInfo = new modAccessControl.LoginInfo(voFormData.USR_ID, clsGeneral.AppModuleInfo.getMdleASMIT());
+                if (voLoginInfo.TBLData.Length > 0)
                 {
-                    sUserRuid = vreLoginInfo.TBLData[0].RUID.ToString();
-                    sUserInputDB = vreLoginInfo.TBLData[0].USR_ID.ToString();
-                    sUserPswdDB = clsObf.randomDecrypt(vreLoginInfo.TBLData[0].USR_PSWD);
+                    sUserRuid = voLoginInfo.TBLData[0].RUID.ToString();
+                    sUserInputDB = voLoginInfo.TBLData[0].USR_ID.ToString();
+                    sUserPswdDB = clsObf.randomDecrypt(voLoginInfo.TBLData[0].USR_PSWD);
                 }
 
                 if (sUserInput == "") { sUserInput = "x"; sUserInputDB = "y"; }
@@ -408,7 +408,7 @@ namespace BelsaTra
                     vrecChangePassword.RSLT_MSG = clsMessages.msgCRUD.msgCRUD_Upd_Success();
 
                     modAccessControl.ACUserAccessCRUD voModelCRUD = new modAccessControl.ACUserAccessCRUD();
-                    doFillDataACUserAccess01(sDTA_STS, voModelCRUD, vreLoginInfo);
+                    doFillDataACUserAccess01(sDTA_STS, voModelCRUD, voLoginInfo);
 
                     voModelCRUD.TBLData[0].USR_PSWD = clsObf.randomEncrypt(sUserPswdNew1);
                     voModelCRUD.doCRUDUpd();

@@ -97,20 +97,20 @@ namespace BelsaTra
                     String rtnValue = "";
                     String vsCode = "";
                     String vsTextLangID = "";
-                    XmlDocument loXDocEmp = new XmlDocument();
+                    XmlDocument loXDocLov = new XmlDocument();
 
                     try
                     {
-                        loXDocEmp.Load(HttpContext.Current.Server.MapPath(psXMLFileName));
-                        XmlNode loXEleEmp = loXDocEmp.DocumentElement;
-                        XmlNodeList loXNodeEmp = loXEleEmp.SelectNodes(psSelectNodes);
+                        loXDocLov.Load(HttpContext.Current.Server.MapPath(psXMLFileName));
+                        XmlNode loXEleLov = loXDocLov.DocumentElement;
+                        XmlNodeList loXNodeLov = loXEleLov.SelectNodes(psSelectNodes);
 
                         rtnValue = rtnValue + "<select id=\"" + psTagID + "\">";
                         rtnValue += "<option value=\"\"></option>";
 
-                        for (int i = 0; i < loXNodeEmp.Count; i++)
+                        for (int i = 0; i < loXNodeLov.Count; i++)
                         {
-                            vsCode = loXNodeEmp.Item(i).SelectSingleNode(psSelectSingleNode).ChildNodes[0].Value.Trim();
+                            vsCode = loXNodeLov.Item(i).SelectSingleNode(psSelectSingleNode).ChildNodes[0].Value.Trim();
                             vsTextLangID = clsXML.clsLanguage.getLangByID(vsCode);
                             rtnValue = rtnValue + "<option value=\"" + vsCode + "\">" + vsTextLangID + "</option>";
                         }
@@ -353,20 +353,20 @@ namespace BelsaTra
                     String rtnValue = "";
                     String vsCode = "";
                     String vsTextLangID = "";
-                    XmlDocument loXDocEmp = new XmlDocument();
+                    XmlDocument loXDocLov = new XmlDocument();
 
                     try
                     {
-                        loXDocEmp.Load(HttpContext.Current.Server.MapPath(psXMLFileName));
-                        XmlNode loXEleEmp = loXDocEmp.DocumentElement.SelectSingleNode(psLOVGrpID);
-                        XmlNodeList loXNodeEmp = loXEleEmp.SelectNodes(psSelectNodes);
+                        loXDocLov.Load(HttpContext.Current.Server.MapPath(psXMLFileName));
+                        XmlNode loXEleLov = loXDocLov.DocumentElement.SelectSingleNode(psLOVGrpID);
+                        XmlNodeList loXNodeLov = loXEleLov.SelectNodes(psSelectNodes);
 
                         rtnValue = rtnValue + "<select id=\"" + psTagID + "\">";
                         rtnValue += "<option value=\"\"></option>";
 
-                        for (int i = 0; i < loXNodeEmp.Count; i++)
+                        for (int i = 0; i < loXNodeLov.Count; i++)
                         {
-                            vsCode = loXNodeEmp.Item(i).SelectSingleNode(psSelectSingleNode).ChildNodes[0].Value.Trim();
+                            vsCode = loXNodeLov.Item(i).SelectSingleNode(psSelectSingleNode).ChildNodes[0].Value.Trim();
                             vsTextLangID = clsXML.clsLanguage.getLangByID(vsCode);
                             rtnValue = rtnValue + "<option value=\"" + vsCode + "\">" + vsTextLangID + "</option>";
                         }
