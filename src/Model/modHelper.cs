@@ -43,6 +43,7 @@ namespace BelsaTra.Model
             catch (Exception ex)
             {
                 vsErr = ex.Message;
+                throw;
             }
             finally
             {
